@@ -1,8 +1,5 @@
-using OpenSSL.X509;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using OpenSSL.Core;
-using OpenSSL.Crypto;
 
 namespace CyvoVel
 {

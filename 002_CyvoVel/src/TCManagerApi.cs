@@ -7,9 +7,6 @@ using System.Management;
 using System.Linq;
 using System.IO;
 using Newtonsoft.Json.Linq;
-using Brimetra.Bean;
-using Brimetra;
-using Brimetra.Utility;
 
 namespace CyvoVel
 {
