@@ -1,0 +1,41 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace CyvoVel.Tests
+{
+    public class BusyTests
+    {
+        [Fact]
+        public void WhileADeviceIsOperatingASecondCallIsRefused()
+        {
+            // A device that accepts and never answers keeps the first call talking.
+            var silent = new TcpListener(IPAddress.Parse("127.0.0.9"), 5680);
+            silent.Start();
+            try
+            {
+                var api = new TCManagerApi();
+                api.OnUserLogger += delegate { };
+                api.ManagerInit(1, new[] { "127.0.0.9" });
+                ThinClient tc = api.Manager()["127.0.0.9"];
+                bool first = true;
+                var call = new Thread(() => first = api.ManagerGetResolution(tc));
+                call.Start();
+                SpinWait.SpinUntil(tc.Operating, 3000);
+
+                Assert.True(api.ManagerIsBusy(tc));
+                Assert.False(api.ManagerReboot(tc));
+                Assert.False(api.ManagerScanThinClients());
+
+                call.Join();
+                Assert.False(first);
+                Assert.False(tc.Operating());
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
+    }
+}
