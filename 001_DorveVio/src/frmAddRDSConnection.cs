@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using CyvoVel;
 using System.Threading;
-using ControlLibrary;
 using System.Management;
 using System.Drawing;
 using System.Resources;

@@ -83,7 +83,7 @@ namespace DorveVio
                 Directory.CreateDirectory(targetPath);
             }
 
-            JalneRex main = (JalneRex)this.Owner;
+            JYfrmMain main = (JYfrmMain)this.Owner;
 
             // Both files must exist in the chosen folder with these exact names and no extension.
             if (File.Exists(frmLoadCertificateTbCerPath.Text + "\\publicKey") &&

@@ -1,4 +1,3 @@
-using ControlLibrary;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -14,10 +13,8 @@ using System.Threading;
 using System.Windows.Forms;
 using CyvoVel;
 using CyvoVel.TCCmd;
-using static CyvoVel.DbUtils;
 using static CyvoVel.TCEnums;
 using TCOEMSwitch;
-using CyvoVel.OEM;
 using static TCOEMSwitch.OEMSwitch;
 using System.Management;
 
@@ -180,6 +177,17 @@ namespace DorveVio
             string localIP = GlobalUtils.GetLocalIP();
             bool isTxt = false;
 
+            // The local subnet (address and mask of the adapter holding localIP) is the default
+            // scan range when app.data gives none.
+            foreach (ManagementObject mo in moc)
+            {
+                string[] addresses = mo["IPAddress"] as string[];
+                if (addresses != null && addresses[0].Equals(localIP))
+                {
+                    ips = new IPSegment(localIP, (mo["IPSubnet"] as string[])[0]);
+                }
+            }
+
             // A non-empty app.data range takes priority; isTxt then stops the adapter-based range
             // below from being used at all.
             if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\app.data"))
@@ -230,8 +238,8 @@ namespace DorveVio
                 }
             }
 
-            // This branch only runs when app.data is missing or empty; ips is still null at this
-            // point, so Hosts() is reached only through that state.
+            // This branch only runs when app.data is missing or empty; it scans the local subnet
+            // held in ips.
             if (!isTxt)
             {
                 int count = 0;
@@ -455,7 +463,7 @@ namespace DorveVio
             foreach (DataGridViewRow dr in dgv.Rows)
             {
                 ThinClient thinClient = (ThinClient)dr.Tag;
-                if (thinClient.CertificateStatus == TCCertificateStatus.TC_CERTIFICATE_STATUS_NONE)
+                if (thinClient.CertificateStatus == TCCertificateStatus.None)
                 {
                     dr.Visible = true;
                     if (flag == 0)
@@ -476,7 +484,7 @@ namespace DorveVio
             foreach (DataGridViewRow dr in dgv.Rows)
             {
                 ThinClient thinClient = (ThinClient)dr.Tag;
-                if (thinClient.CertificateStatus == TCCertificateStatus.TC_CERTIFICATE_STATUS_OK)
+                if (thinClient.CertificateStatus == TCCertificateStatus.Match)
                 {
                     dr.Visible = true;
                     if (flag == 0)
@@ -500,7 +508,7 @@ namespace DorveVio
                 foreach (DataGridViewRow dr in dgv.Rows)
                 {
                     ThinClient thinClient = (ThinClient)dr.Tag;
-                    if (thinClient.CertificateStatus == TCCertificateStatus.TC_CERTIFICATE_STATUS_INVALID)
+                    if (thinClient.CertificateStatus == TCCertificateStatus.NoMatch)
                     {
                         dr.Visible = true;
                         if (flag == 0)
@@ -668,15 +676,15 @@ namespace DorveVio
                                 // unlike flag 0.
                                 switch (frmMain.TCMCerStatus(tc))
                                 {
-                                    case TCCertificateStatus.TC_CERTIFICATE_STATUS_NONE:
+                                    case TCCertificateStatus.None:
                                         dgv.Rows[index].Cells[7].Value = TextNoneCertificate;
                                         dgv.Rows[index].Cells[7].Style.BackColor = Color.Yellow;
                                         break;
-                                    case TCCertificateStatus.TC_CERTIFICATE_STATUS_OK:
+                                    case TCCertificateStatus.Match:
                                         dgv.Rows[index].Cells[7].Value = TextValidCertificate;
                                         dgv.Rows[index].Cells[7].Style.BackColor = Color.Green;
                                         break;
-                                    case TCCertificateStatus.TC_CERTIFICATE_STATUS_INVALID:
+                                    case TCCertificateStatus.NoMatch:
                                         dgv.Rows[index].Cells[7].Value = TextInvalidCertificate;
                                         dgv.Rows[index].Cells[7].Style.BackColor = Color.Red;
                                         break;

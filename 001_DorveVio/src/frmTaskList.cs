@@ -25,9 +25,9 @@ namespace DorveVio
         {
             try
             {
-                // A Tag that is not a JalneRex throws here, and the catch leaves the list without
+                // A Tag that is not a JYfrmMain throws here, and the catch leaves the list without
                 // columns. A null Tag passes the cast.
-                JalneRex main = (JalneRex)this.Tag;
+                JYfrmMain main = (JYfrmMain)this.Tag;
                 FrmTaskListlistView1.View = View.Details;
                 FrmTaskListlistView1.GridLines = true;
                 FrmTaskListlistView1.FullRowSelect = true;

@@ -93,6 +93,10 @@ namespace ThinClientAgent
                 catch (ObjectDisposedException)
                 {
                 }
+                catch (InvalidOperationException)
+                {
+                    // Stopped between two accepts.
+                }
                 if (halting)
                 {
                     Console.WriteLine("halted");

@@ -13,9 +13,9 @@ namespace CyvoVel.Tests
         {
             Assert.True(api.ManagerSetHostname(tc, "kept"));
             Assert.True(api.ManagerReboot(tc));
-            Assert.True(device.WaitFor(false, 5000));
-            Assert.True(device.WaitFor(true, 10000));
-            Assert.True(api.ManagerScanThinClient(tc));
+            Assert.True(device.WaitFor(false, 5000), "away");
+            Assert.True(device.WaitFor(true, 10000), "back");
+            Assert.True(api.ManagerScanThinClient(tc), "answers");
             Assert.Equal("kept", tc.Addr);
         }
 

@@ -7,7 +7,8 @@ namespace CyvoVel.Tests
 {
     /// <summary>
     /// Screenshots and the firmware update: both go through the NFS share (jycommon and the
-    /// FreeNFS registry key), so they run one after another.
+    /// FreeNFS registry key), so they run one after another; so do the tests whose archive calls
+    /// change the working folder.
     /// </summary>
     [Collection("nfs")]
     public class NfsTests : DeviceTest

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace CyvoVel.Tests
 {
+    [Collection("nfs")]
     public class RulesTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "rules-" + Path.GetRandomFileName());
@@ -26,7 +27,9 @@ namespace CyvoVel.Tests
             Assert.True(ICSharpZipCodeImpl.UnPackTarGzArchive(tarGz, Path.Combine(folder, "gz")));
             Assert.Equal("beta", File.ReadAllText(Path.Combine(folder, "gz", "src", "sub", "b.txt")));
 
+            string current = Environment.CurrentDirectory;
             Assert.True(ICSharpZipCodeImpl.PackTarArchive(folder, "src"));
+            Environment.CurrentDirectory = current;
             Assert.True(ICSharpZipCodeImpl.UnPackTarArchive(Path.Combine(folder, "src.tar"), Path.Combine(folder, "tar")));
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(folder, "tar", "src", "a.txt")));
             Assert.False(ICSharpZipCodeImpl.UnPackTarArchive(Path.Combine(folder, "none.tar"), Path.Combine(folder, "tar")));

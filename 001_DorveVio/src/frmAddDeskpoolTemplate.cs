@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CyvoVel;
+using System.Threading;
+using System.Drawing;
+using System.Resources;
+
+namespace DorveVio
+{
+    public partial class frmAddDeskpoolTemplate : Form
+    {
+        #region 字段与属性
+        public bool flag_edit = false;
+        ConnectionEntity deskpoolConn = new ConnectionEntity();
+        ResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(frmAddDeskpoolTemplate));
+
+        /// <summary>
+        /// The new connection, serialized, for the caller to read after DialogResult.OK.
+        /// </summary>
+        public String strDeskpoolConnect = String.Empty;
+        #endregion
+
+        public frmAddDeskpoolTemplate()
+        {
+            InitializeComponent();
+
+            this.Text = res.GetString("frmAddDeskpoolTemplate");
+            TextInit();
+            UIAdjust();
+        }
+        public frmAddDeskpoolTemplate(ConnectionEntity conn)
+        {
+            InitializeComponent();
+
+            this.Text = res.GetString("frmAddDeskpoolTextEditConnections");
+            TextInit();
+            UIAdjust();
+
+            // Kept for its ID, by which EditConnection finds the entry in the list.
+            deskpoolConn = conn;
+            EditConnectInit(conn);
+            flag_edit = true;
+        }
+        #region 方法
+        public void TextInit()
+        {
+            frmAddDeskpoolLbConnectName.Text = res.GetString("frmAddDeskpoolLbConnectName");
+            frmAddDeskpoolLbSite.Text = res.GetString("frmAddDeskpoolLbSite");
+            frmAddDeskpoolCbAutoConnect.Text = res.GetString("frmAddDeskpoolCbAutoConnect");
+            frmAddDeskpoolCbRememberMe.Text = res.GetString("frmAddDeskpoolCbRememberMe");
+            frmAddDeskpoolLbUserName.Text = res.GetString("frmAddDeskpoolLbUserName");
+            frmAddDeskpoolLbPasswd.Text = res.GetString("frmAddDeskpoolLbPasswd");
+            frmAddDeskpoolLbDomain.Text = res.GetString("frmAddDeskpoolLbDomain");
+            frmAddDeskpoolBtnOk.Text = res.GetString("frmAddDeskpoolBtnOk");
+            frmAddDeskpoolBtnCancel.Text = res.GetString("frmAddDeskpoolBtnCancel");
+        }
+
+        public void UIAdjust()
+        {
+            // Every culture but "zh-CN" gets the wider layout: the form grows 40 px, the inputs
+            // move 36 px right and the buttons 20 px.
+            if (Thread.CurrentThread.CurrentUICulture.ToString() != "zh-CN")
+            {
+                this.Size = new Size(this.Size.Width + 40, this.Size.Height);
+                this.tbConnectName.Location = new Point(tbConnectName.Location.X + 36, tbConnectName.Location.Y);
+                this.tbSite.Location = new Point(tbSite.Location.X + 36, tbSite.Location.Y);
+                this.frmAddDeskpoolCbAutoConnect.Location = new Point(frmAddDeskpoolCbAutoConnect.Location.X + 36, frmAddDeskpoolCbAutoConnect.Location.Y);
+                this.frmAddDeskpoolCbRememberMe.Location = new Point(frmAddDeskpoolCbRememberMe.Location.X + 36, frmAddDeskpoolCbRememberMe.Location.Y);
+                this.tbUserName.Location = new Point(tbUserName.Location.X + 36, tbUserName.Location.Y);
+                this.tbPassword.Location = new Point(tbPassword.Location.X + 36, tbPassword.Location.Y);
+                this.tbDomain.Location = new Point(tbDomain.Location.X + 36, tbDomain.Location.Y);
+                this.frmAddDeskpoolBtnOk.Location = new Point(frmAddDeskpoolBtnOk.Location.X + 20, frmAddDeskpoolBtnOk.Location.Y);
+                this.frmAddDeskpoolBtnCancel.Location = new Point(frmAddDeskpoolBtnCancel.Location.X + 20, frmAddDeskpoolBtnCancel.Location.Y);
+            }
+        }
+        private void frmAddDeskpoolBtnOk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (tbConnectName.Text == String.Empty)
+                {
+                    MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                if (tbSite.Text == String.Empty)
+                {
+                    MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                if (flag_edit)
+                {
+                    if (this.EditConnection() == false) return;
+                }
+                else
+                {
+                    if (this.AddNewConnect() == false) return;
+                }
+            }
+            catch (Exception ex)
+            {
+                Util.log(ex.ToString());
+            }
+            this.DialogResult = DialogResult.OK;//此结果用于区分是确定按钮还是非确定按钮
+        }
+        public void EditConnectInit(ConnectionEntity deskpoolEdit)
+        {
+            try
+            {
+                tbConnectName.Text = deskpoolEdit.Name;
+                tbSite.Text = deskpoolEdit.ServerAddress;
+
+                if (deskpoolEdit.AutoConnect.Contains("true") || deskpoolEdit.AutoConnect.Contains("on"))
+                {
+                    frmAddDeskpoolCbAutoConnect.Checked = true;
+                }
+                else
+                {
+                    frmAddDeskpoolCbAutoConnect.Checked = false;
+                }
+                // The credentials are shown and editable only when RememberMe is "on".
+                if (deskpoolEdit.RememberMe.Contains("on"))
+                {
+                    frmAddDeskpoolCbRememberMe.Checked = true;
+                    tbUserName.Enabled = true;
+                    tbPassword.Enabled = true;
+                    tbDomain.Enabled = true;
+                    tbUserName.Text = deskpoolEdit.UserName;
+                    tbPassword.Text = deskpoolEdit.Password;
+                    tbDomain.Text = deskpoolEdit.Domain;
+                }
+                else
+                {
+                    frmAddDeskpoolCbRememberMe.Checked = false;
+                    tbUserName.Enabled = false;
+                    tbPassword.Enabled = false;
+                    tbDomain.Enabled = false;
+                    tbUserName.Text = String.Empty;
+                    tbPassword.Text = String.Empty;
+                    tbDomain.Text = String.Empty;
+                }
+            }
+            catch (Exception e)
+            {
+                Util.log(e.ToString());
+            }
+        }
+        public bool EditConnection()
+        {
+            try
+            {
+                // Tag is the ThinClient and Owner the frmDeviceAttribute that opened this dialog.
+                ThinClient tc = (ThinClient)this.Tag;
+
+                List<ConnectionEntity> connectEditList = Factory.ConnectionEntityList;
+                for (int i = 0; i < connectEditList.Count; i++)
+                {
+                    // The entry being edited is found by ID, so a renamed entry still matches.
+                    if (String.Compare(connectEditList[i].ID, deskpoolConn.ID) == 0)
+                    {
+                        connectEditList[i].Name = tbConnectName.Text.Trim();
+                        connectEditList[i].ServerAddress = tbSite.Text.Trim();
+                        if (frmAddDeskpoolCbAutoConnect.Checked)
+                        {
+                            connectEditList[i].AutoConnect = "true";
+                        }
+                        else
+                            connectEditList[i].AutoConnect = "off";
+                        if (frmAddDeskpoolCbRememberMe.Checked)
+                        {
+                            connectEditList[i].RememberMe = "on";
+                            connectEditList[i].UserName = tbUserName.Text.Trim();
+                            connectEditList[i].Password = tbPassword.Text.Trim();
+                            connectEditList[i].Domain = tbDomain.Text.Trim();
+                        }
+                        else
+                        {
+                            connectEditList[i].RememberMe = "off";
+                            connectEditList[i].UserName = string.Empty;
+                            connectEditList[i].Password = string.Empty;
+                            connectEditList[i].Domain = string.Empty;
+                        }
+                    }
+                    else
+                    {
+                        // Another entry with the same name: warn and keep the dialog open.
+                        if (connectEditList[i].Name.Equals(tbConnectName.Text.Trim()))
+                        {
+                            MessageBox.Show(res.GetString("frmAddConnectionText1"),
+                                res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return false;
+                        }
+                        // Only one connection may auto-connect.
+                        if (frmAddDeskpoolCbAutoConnect.Checked)
+                        {
+                            connectEditList[i].AutoConnect = "off";
+                        }
+                    }
+                }
+                Factory.updateConnectionEntityList(connectEditList);
+
+                frmDeviceAttribute attribute = (frmDeviceAttribute)this.Owner;
+
+                string frmAddConnectionText2 = res.GetString("frmAddConnectionText2");
+                string frmAddConnectionText3 = res.GetString("frmAddConnectionText3");
+                //异步方式
+                Thread frmDeviceAttributeMethodTread = new Thread(delegate()
+                {
+                    attribute.DisplayStatus(frmAddConnectionText2);
+                    tc.UpdateConnections2(Factory.ConnectionEntityList);
+                    attribute.Load2Listview();
+                    attribute.DisplayStatus(frmAddConnectionText3);
+                });
+                frmDeviceAttributeMethodTread.Start();
+            }
+            catch (Exception ex)
+            {
+                Util.log(ex.ToString());
+            }
+            return true;
+        }
+        public bool AddNewConnect()
+        {
+            frmWait waitFrm = new frmWait(res.GetString("frmWaitLbProcess"));
+            try
+            {
+                ConnectionEntity newConnect = new ConnectionEntity();
+                newConnect.ResetConnectInfo();
+                // "-1": not yet stored on the device.
+                newConnect.ID = "-1";
+                newConnect.Type = "deskpool";
+                newConnect.Name = tbConnectName.Text.Trim();
+                newConnect.ServerAddress = tbSite.Text.Trim();
+
+                if (frmAddDeskpoolCbAutoConnect.Checked)
+                {
+                    newConnect.AutoConnect = "true";
+                }
+                else
+                    newConnect.AutoConnect = "off";
+
+                if (frmAddDeskpoolCbRememberMe.Checked)
+                {
+                    newConnect.RememberMe = "on";
+                    newConnect.UserName = tbUserName.Text.Trim();
+                    newConnect.Password = tbPassword.Text.Trim();
+                    newConnect.Domain = tbDomain.Text.Trim();
+                }
+                else
+                {
+                    newConnect.RememberMe = "off";
+                    newConnect.UserName = string.Empty;
+                    newConnect.Password = string.Empty;
+                    newConnect.Domain = string.Empty;
+                }
+
+                // The wait form runs its own message loop on another thread, so it is closed
+                // only through Invoke, once its handle exists.
+                Thread thWaiting = new Thread(delegate()
+                {
+                    Application.Run(waitFrm);
+                });
+                thWaiting.Start();
+
+                while (waitFrm.IsHandleCreated == false)
+                {
+                }
+                ThinClient tc = (ThinClient)this.Tag;
+
+                foreach (ConnectionEntity id in Factory.ConnectionEntityList)
+                {
+                    if (tbConnectName.Text.Trim().Equals(id.Name))
+                    {
+                        if (waitFrm.IsHandleCreated == true)
+                        {
+                            waitFrm.Invoke(new EventHandler(delegate
+                            {
+                                waitFrm.Close();
+                            }));
+                        }
+                        MessageBox.Show(res.GetString("frmAddConnectionText1"),
+                            res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return false;
+                    }
+                    // Only one connection may auto-connect.
+                    if (frmAddDeskpoolCbAutoConnect.Checked)
+                    {
+                        id.AutoConnect = "off";
+                    }
+                }
+                strDeskpoolConnect = newConnect.GetConnection();
+            }
+            catch (Exception ex)
+            {
+                Util.log(ex.ToString());
+            }
+            finally
+            {
+                if (waitFrm.IsHandleCreated == true)
+                {
+                    waitFrm.Invoke(new EventHandler(delegate
+                    {
+                        waitFrm.Close();
+                    }));
+                }
+            }
+            return true;
+        }
+        #endregion
+        #region 事件
+        private void frmAddDeskpoolBtnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        private void frmAddDeskpoolCbRememberMe_CheckedChanged(object sender, EventArgs e)
+        {
+            if (frmAddDeskpoolCbRememberMe.Checked)
+            {
+                tbUserName.Enabled = true;
+                tbPassword.Enabled = true;
+                tbDomain.Enabled = true;
+            }
+            else
+            {
+                tbUserName.Enabled = false;
+                tbPassword.Enabled = false;
+                tbDomain.Enabled = false;
+            }
+        }
+        /// <summary>
+        /// Enter on the focused OK button runs the same validation and save as a click.
+        /// </summary>
+        private void frmAddDeskpoolBtnOk_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                frmAddDeskpoolBtnOk_Click(sender, e);
+            }
+        }
+        #endregion
+    }
+}
