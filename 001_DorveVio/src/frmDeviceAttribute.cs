@@ -156,7 +156,7 @@ namespace DorveVio
             this.frmDAlbMask.Text = res.GetString("frmDAlbMask");   //子网掩码
             this.frmDAlbGateway.Text = res.GetString("frmDAlbGateway"); //网关地址
             this.frmDADNS1.Text = res.GetString("frmDADNS1");   //DNS1
-            this.frmDADNS2.Text = res.GetString("frmDADNS1");   //DNS2
+            this.frmDADNS2.Text = res.GetString("frmDADNS2");   //DNS2
             this.frmDAlbWiredNetwork.Text = res.GetString("frmDAlbWiredNetwork");
             this.frmDAbtnRefreshNetwork.Text = res.GetString("frmDAbtnRefresh");
             this.frmDAbtnSaveNetworkSetting.Text = res.GetString("frmDAbtnSave");
