@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Threading;
 using System.Windows.Forms;
 using CyvoVel;
+using Newtonsoft.Json.Linq;
 
 namespace DorveVio
 {
@@ -14,6 +21,12 @@ namespace DorveVio
         /// 当前显示的终端个数
         /// </summary>
         public static int ThinClientOnlineCount;
+
+        /// <summary>
+        /// 执行时勾选的任务和终端（按列表顺序），由 RunTasks 在界面线程记下，DoTask 在工作线程读取
+        /// </summary>
+        public List<CheckBox> CheckedTasks = new List<CheckBox>();
+        public List<ThinClient> CheckedThinClients = new List<ThinClient>();
 
         /// <summary>
         /// 只创建控件；管理器的事件在 Load 里挂接
@@ -49,12 +62,34 @@ namespace DorveVio
                 res.GetString("frmMainTextSearchInvalidCertificate"),
                 res.GetString("frmMainTextSearchAll")});
             frmMainTcMgrCbSearch.SelectedIndex = 7;
+            frmMainMenuLoadCertificate.Text = res.GetString("frmMainMenuLoadCertificate");
+            frmMainMenuLicense.Text = res.GetString("frmMainMenuLicense");
+            frmMainTaskMgrChkAll.Text = res.GetString("frmMainTaskMgrChkAll");
+            frmMainTaskMgrBtnRun.Text = res.GetString("frmMainTaskMgrBtnRun");
+            // 任务页：勾选框和标签的文字按控件名取；下拉框的选项按控件名取，没有的是“开|关”
+            foreach (Control c in frmMainTaskMgrPanelTasks.Controls)
+            {
+                if (c is CheckBox || c is Label)
+                {
+                    c.Text = res.GetString(c.Name);
+                }
+                else if (c is ComboBox && c != frmMainTaskMgrCbCertificate)
+                {
+                    ComboBox cb = (ComboBox)c;
+                    if (cb.Items.Count == 0)
+                    {
+                        cb.Items.AddRange((res.GetString(cb.Name) ?? res.GetString("frmMainTextOnOff")).Split('|'));
+                    }
+                    cb.SelectedIndex = 0;
+                }
+            }
         }
 
         private void JYfrmMain_Load(object sender, EventArgs e)
         {
             FrmMainViewModel.TCManagerApi.OnNewThinClient += TCManagerApi_OnNewThinClient;
             FrmMainViewModel.TCManagerApi.OnUserLogger += TCManagerApi_OnUserLogger;
+            ListCertificates();
         }
 
         private void JYfrmMain_FormClosed(object sender, FormClosedEventArgs e)
@@ -267,5 +302,303 @@ namespace DorveVio
                     break;
             }
         }
+
+        #region 批量任务
+
+        private void frmMainTaskMgrBtnRun_Click(object sender, EventArgs e)
+        {
+            RunTasks();
+        }
+
+        /// <summary>
+        /// 记下勾选的任务和终端，frmTaskList 列出任务及其参数，确定后执行
+        /// </summary>
+        public void RunTasks()
+        {
+            dgvTaskDisplay.EndEdit();
+            CheckedTasks = frmMainTaskMgrPanelTasks.Controls.OfType<CheckBox>().Where(cb => cb.Checked).ToList();
+            CheckedThinClients = dgvTaskDisplay.Rows.Cast<DataGridViewRow>()
+                .Where(row => row.Visible && Convert.ToBoolean(row.Cells[0].Value)).Select(row => (ThinClient)row.Tag).ToList();
+            if (CheckedTasks.Count == 0 || CheckedThinClients.Count == 0)
+            {
+                MessageBox.Show(res.GetString(CheckedTasks.Count == 0 ? "frmMainTextSelectTask" : "frmMainTextSelectTC"),
+                    res.GetString("frmMainTextNotification"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            SetTaskValues();
+
+            frmTaskList frmTL = new frmTaskList();
+            frmTL.Tag = this;
+            // frmTaskList_Load 之后再加入任务
+            frmTL.Load += delegate
+            {
+                for (int i = 0; i < CheckedTasks.Count; i++)
+                {
+                    frmTL.AddItem(i + 1, TaskText(CheckedTasks[i]));
+                }
+            };
+            if (frmTL.ShowDialog(this) == DialogResult.OK)
+            {
+                StartTasks();
+            }
+        }
+
+        /// <summary>
+        /// 任务的文字及其参数：勾选框之后到下一个勾选框之前的标签、下拉框和文本框，密码显示为 ***
+        /// </summary>
+        private string TaskText(CheckBox task)
+        {
+            string text = task.Text;
+            Control.ControlCollection controls = frmMainTaskMgrPanelTasks.Controls;
+            for (int i = controls.GetChildIndex(task) + 1; i < controls.Count && !(controls[i] is CheckBox); i++)
+            {
+                if (!(controls[i] is Button))
+                {
+                    text += " " + (controls[i] is TextBox && ((TextBox)controls[i]).PasswordChar != '\0' ? "***" : controls[i].Text);
+                }
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// 任务页的参数交给 viewModel
+        /// </summary>
+        private void SetTaskValues()
+        {
+            viewModel.strFrmMainCbResolutionListSelItem = frmMainCbResolutionList.Text;
+            viewModel.strFrmMainCbLanguageListSelItem = frmMainCbLanguageList.SelectedIndex;
+            viewModel.strFrmMainTbPassword = frmMainTbPassword.Text;
+            viewModel.strFrmMainCbUsbOperateSelItem = frmMainCbUsbOperate.SelectedIndex == 0 ? "Enable" : "Disable";
+            viewModel.cbVAudioSelectItem = cbVAudio.SelectedIndex;
+            viewModel.strFrmMainTaskMgrTbCitrixKey = frmMainTaskMgrTbCitrixKey.Text.Trim();
+            viewModel.strFrmMainTcTeachingSoftwareCer = frmMainTaskMgrTbTeachingSoftwareCer.Text.Trim();
+            viewModel.strfrmMainTaskMgrTbCitrixCerName = frmMainTaskMgrTbCitrixCerName.Text.Trim();
+            viewModel.WifiOnOffIndex = frmMainTaskMgrCbWifi.SelectedIndex;
+            viewModel.WifiSSID = frmMainTaskMgrTbWifiSSID.Text;
+            viewModel.WifiPassword = frmMainTaskMgrTbWifiPassword.Text;
+            viewModel.MonitorPowerSaveMinutes = frmMainTaskMgrTbPowerSave.Text.Trim();
+            viewModel.UserConnectionOnOffIndex = frmMainTaskMgrCbUserConnection.SelectedIndex;
+            viewModel.IEEE8021xOnOffIndex = frmMainTaskMgrCb8021x.SelectedIndex;
+            viewModel.IEEE8021xUsername = frmMainTaskMgrTb8021xUser.Text;
+            viewModel.IEEE8021xPassword = frmMainTaskMgrTb8021xPassword.Text;
+            viewModel.KYDServer = frmMainTaskMgrTbKYDServer.Text.Trim();
+            viewModel.KYDSound = frmMainTaskMgrCbKYDSound.SelectedIndex == 0 ? "on" : "off";
+            viewModel.VNCOnOff = frmMainTaskMgrCbVNC.SelectedIndex == 0;
+            viewModel.VNCPassword = frmMainTaskMgrTbVNCPassword.Text;
+            viewModel.AutomaticallyOnOffIndex = frmMainTaskMgrCbAutomatically.SelectedIndex;
+            viewModel.cbDualMonitorSelectItem = cbDualMonitor.SelectedIndex;
+            viewModel.SpiceToolbarOnOffIndex = frmMainTaskMgrCbSpiceToolbar.SelectedIndex;
+            viewModel.VmwareToolbarOnOffIndex = frmMainTaskMgrCbVmwareToolbar.SelectedIndex;
+            viewModel.CitrixHDXCameraIndex = frmMainTaskMgrCbCitrixHDXCamera.SelectedIndex;
+            viewModel.CitrixToolbarIndex = frmMainTaskMgrCbCitrixToolbar.SelectedIndex;
+            viewModel.CitrixPrinterIndex = frmMainTaskMgrCbCitrixPrinter.SelectedIndex;
+            viewModel.USBSelectedIndex = frmMainTaskMgrCbUsbFlash.SelectedIndex;
+            viewModel.ScrotPath = frmMainTaskMgrTbScrotPath.Text.Trim();
+            viewModel.jyclientSelectIndex = frmMainTaskMgrCbJYClient.SelectedIndex;
+            viewModel.classRoom.ThinClientNamePR = frmMainTaskMgrTbHostNamePR.Text.Trim();
+            viewModel.classRoom.ThinClientNamePostfix = frmMainTaskMgrTbHostNamePostfix.Text.Trim();
+            viewModel.classRoom.ServerAddress = frmMainTaskMgrTbServerAddress.Text.Trim();
+            viewModel.classRoom.UserNamePR = frmMainTaskMgrTbUserNamePR.Text.Trim();
+            viewModel.classRoom.UserNamePostfix = frmMainTaskMgrTbUserNamePostfix.Text.Trim();
+            viewModel.classRoom.Password = frmMainTaskMgrTbBindingPassword.Text;
+        }
+
+        /// <summary>
+        /// 每台勾选的终端一个线程执行 DoTask，结果显示在结果列；
+        /// 固件升级先 ManagerPrepareUpdate 一次（解压升级包、启动 NFS），失败则各终端显示升级异常
+        /// </summary>
+        public void StartTasks()
+        {
+            List<ThinClient> tcs = CheckedThinClients;
+            bool upgrade = CheckedTasks.Contains(frmMainTaskMgrChkUpgrade);
+            bool hostName = CheckedTasks.Contains(frmMainTaskMgrChkHostName);
+            bool certificate = CheckedTasks.Contains(frmMainTaskMgrChkTCMCertificate) || CheckedTasks.Contains(frmMainTaskMgrChkDelTCMCertificate);
+            string package = frmMainTaskMgrTbUpgrade.Text.Trim();
+            foreach (ThinClient tc in tcs)
+            {
+                viewModel.DisplayTaskResult(this, tc, 0, false);
+            }
+            new Thread(delegate()
+            {
+                bool prepared = !upgrade || FrmMainViewModel.TCManagerApi.ManagerPrepareUpdate(package);
+                foreach (ThinClient tc in tcs)
+                {
+                    if (!prepared)
+                    {
+                        viewModel.DisplayTaskResult(this, tc, 3, false);
+                        continue;
+                    }
+                    new Thread(delegate()
+                    {
+                        bool result = viewModel.DoTask(this, tc);
+                        if (hostName && viewModel.IsThinclientConnect(tc))
+                        {
+                            // 新主机名即终端名：重读后写入两个列表的名称列（DisplayTaskResult 按名称列找行）
+                            this.Invoke(new Action(() =>
+                            {
+                                foreach (DataGridViewRow row in dgvThinClients.Rows.Cast<DataGridViewRow>().Concat(dgvTaskDisplay.Rows.Cast<DataGridViewRow>()))
+                                {
+                                    if (row.Tag == tc)
+                                    {
+                                        row.Cells[row.DataGridView == dgvThinClients ? 2 : 3].Value = tc.Addr;
+                                    }
+                                }
+                            }));
+                        }
+                        viewModel.DisplayTaskResult(this, tc, upgrade ? (result ? 4 : 3) : 1, result);
+                        if (certificate)
+                        {
+                            viewModel.DisplayCertificateStatus(this, tc);
+                        }
+                    }).Start();
+                }
+            }).Start();
+        }
+
+        private void frmMainTaskMgrChkAll_CheckedChanged(object sender, EventArgs e)
+        {
+            dgvTaskDisplay.EndEdit();
+            foreach (DataGridViewRow row in dgvTaskDisplay.Rows)
+            {
+                if (row.Visible)
+                {
+                    row.Cells[0].Value = frmMainTaskMgrChkAll.Checked;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 浏览按钮填写它前面的文本框：截图存到文件夹，其余选文件
+        /// </summary>
+        private void frmMainTaskMgrBtnBrowse_Click(object sender, EventArgs e)
+        {
+            Control tb = frmMainTaskMgrPanelTasks.Controls[frmMainTaskMgrPanelTasks.Controls.GetChildIndex((Control)sender) - 1];
+            if (tb == frmMainTaskMgrTbScrotPath)
+            {
+                FolderBrowserDialog fbd = new FolderBrowserDialog();
+                if (fbd.ShowDialog(this) == DialogResult.OK)
+                {
+                    tb.Text = fbd.SelectedPath;
+                }
+            }
+            else
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                if (ofd.ShowDialog(this) == DialogResult.OK)
+                {
+                    tb.Text = ofd.FileName;
+                }
+            }
+        }
+
+        #endregion
+
+        #region TCM 证书与许可
+
+        private void frmMainMenuLoadCertificate_Click(object sender, EventArgs e)
+        {
+            LoadCertificate();
+        }
+
+        private void frmMainMenuLicense_Click(object sender, EventArgs e)
+        {
+            LicenseManage();
+        }
+
+        /// <summary>
+        /// frmLoadCertificate 把密钥复制到程序目录 key\名称\ 下，之后重新列出
+        /// </summary>
+        public void LoadCertificate()
+        {
+            if (new frmLoadCertificate().ShowDialog(this) == DialogResult.OK)
+            {
+                ListCertificates();
+            }
+        }
+
+        /// <summary>
+        /// 列出程序目录 key\ 下的密钥文件夹
+        /// </summary>
+        public void ListCertificates()
+        {
+            DirectoryInfo keyPath = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "\\key\\");
+            frmMainTaskMgrCbCertificate.Items.Clear();
+            if (keyPath.Exists)
+            {
+                frmMainTaskMgrCbCertificate.Items.AddRange(keyPath.GetDirectories().Select(d => d.Name).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// 选中的密钥成为 Certificate.CertificateFilePath，各终端的证书状态随之重新读取
+        /// </summary>
+        private void frmMainTaskMgrCbCertificate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Certificate.CertificateFilePath = AppDomain.CurrentDomain.BaseDirectory + "\\key\\" + frmMainTaskMgrCbCertificate.Text;
+            List<ThinClient> tcs = dgvTaskDisplay.Rows.Cast<DataGridViewRow>().Select(row => (ThinClient)row.Tag).ToList();
+            new Thread(delegate()
+            {
+                foreach (ThinClient tc in tcs)
+                {
+                    viewModel.DisplayCertificateStatus(this, tc);
+                }
+            }).Start();
+        }
+
+        public void LicenseManage()
+        {
+            frmLicenseMgr frmLM = new frmLicenseMgr();
+            if (frmLM.ShowDialog(this) == DialogResult.OK)
+            {
+                DoLicense(frmLM);
+            }
+        }
+
+        /// <summary>
+        /// 导出特征文件（本机名和各网卡 MAC），或备份、载入程序目录下的 license.conf；这里不读取也不校验许可
+        /// </summary>
+        public void DoLicense(frmLicenseMgr frmLM)
+        {
+            string licensePath = AppDomain.CurrentDomain.BaseDirectory + "\\license.conf";
+            bool result = false;
+            try
+            {
+                if (frmLM.rbtnGetFeature.Checked)
+                {
+                    JArray macs = new JArray();
+                    foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
+                    {
+                        string mac = string.Join(":", nic.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2")));
+                        if (nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && mac != string.Empty)
+                        {
+                            macs.Add(mac);
+                        }
+                    }
+                    File.WriteAllText(frmLM.tbGetFeature.Text, new JObject { ["hostName"] = Dns.GetHostName(), ["mac"] = macs }.ToString());
+                }
+                else if (frmLM.rbtnBackupLicense.Checked)
+                {
+                    if (!File.Exists(licensePath))
+                    {
+                        MessageBox.Show(res.GetString("frmMainTextNoLicense"), res.GetString("frmMainTextNotification"),
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    File.Copy(licensePath, frmLM.tbGetLicense.Text, true);
+                }
+                else
+                {
+                    File.Copy(frmLM.tbSetLicense.Text, licensePath, true);
+                }
+                result = true;
+            }
+            catch (Exception ex)
+            {
+                Util.log(ex.ToString());
+            }
+            MessageBox.Show(result ? res.GetString("frmMainTextSuccess") : res.GetString("frmMainTextFail"), frmLM.Text);
+        }
+
+        #endregion
     }
 }

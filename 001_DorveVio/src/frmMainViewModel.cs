@@ -69,6 +69,10 @@ namespace DorveVio
         public string ScrotPath { get; set; }
 
         public int jyclientSelectIndex;
+        /// <summary>
+        /// classroom: host names and desktop binding
+        /// </summary>
+        public ClassRoom classRoom = new ClassRoom();
 
         private static int _TcSelCount;
         public static TCManagerApi TCManagerApi { get => _GtcMgr; set => _GtcMgr = value; }
@@ -731,6 +735,12 @@ namespace DorveVio
         {
             try
             {
+                // 任务线程（含 GetTaskResult）调用时转到界面线程
+                if (frmMain.InvokeRequired)
+                {
+                    frmMain.Invoke(new Action(() => DisplayTaskResult(frmMain, tc, taskType, result)));
+                    return;
+                }
                 foreach (DataGridViewRow dgvr in frmMain.dgvTaskDisplay.Rows)
                 {
                     switch (taskType)
@@ -820,9 +830,131 @@ namespace DorveVio
             return prefix + END.ToString("D" + length);
         }
 
+        /// <summary>
+        /// 在工作线程里对一台终端执行任务页勾选的每个任务（frmMain.CheckedTasks），任一失败即返回 false；
+        /// 主机名和桌面绑定按终端在勾选终端中的顺序编号。固件升级包已由 ManagerPrepareUpdate 准备好。
+        /// </summary>
         public bool DoTask(JYfrmMain frmMain, ThinClient tc)
         {
-            return false;
+            bool result = true;
+            List<CheckBox> tasks = frmMain.CheckedTasks;
+            int idx = frmMain.CheckedThinClients.IndexOf(tc);
+            string[] strLanguage = { "en_US", "ko_KR", "zh_CN" };
+            string[] strDualMonitor = { "clone", "extend" };
+            try
+            {
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkResolution))
+                    result &= TCManagerApi.ManagerDisplay(tc, strFrmMainCbResolutionListSelItem);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkLanguage))
+                    result &= TCManagerApi.ManagerLanguage(tc, strLanguage[strFrmMainCbLanguageListSelItem]);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkPassword))
+                    result &= TCManagerApi.ManagerPassword(tc, strFrmMainTbPassword);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkUsbOperate))
+                    result &= TCManagerApi.ManagerUSBOperate(tc, strFrmMainCbUsbOperateSelItem);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkVAudio))
+                    result &= TCManagerApi.ManagerVAudio(tc, cbVAudioSelectItem == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkCitrixKey))
+                    result &= TCManagerApi.ManagerIssuedCitrixCer(tc, strFrmMainTaskMgrTbCitrixKey);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkDelCitrixKey))
+                    result &= TCManagerApi.ManagerDeleteCitrixCer(tc, strfrmMainTaskMgrTbCitrixCerName);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkTeachingSoftwareCer))
+                    result &= TCManagerApi.ManagerIssuediTALCCertificate(tc, strFrmMainTcTeachingSoftwareCer);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkWifi))
+                {
+                    tc.WifiOn = WifiOnOffIndex == 0 ? 1 : 0;
+                    tc.WifiSSID = WifiSSID;
+                    tc.WifiPassword = WifiPassword;
+                    result &= TCManagerApi.ManagerWiFiSetting(tc);
+                }
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkPowerSave))
+                {
+                    int minutes = int.Parse(MonitorPowerSaveMinutes);
+                    result &= TCManagerApi.ManagerSetMonitorPowerSave(tc, minutes > 0, minutes);
+                }
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkUserConnection))
+                    result &= TCManagerApi.ManagerSetUserConnectionWindow(tc, UserConnectionOnOffIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChk8021x))
+                {
+                    tc.IEEE8021xOn = IEEE8021xOnOffIndex == 0;
+                    tc.IEEE8021xUsername = IEEE8021xUsername;
+                    tc.IEEE8021xPassword = IEEE8021xPassword;
+                    result &= TCManagerApi.Manager8021xSetting(tc);
+                }
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkKYD))
+                    result &= TCManagerApi.ManagerSetKYDServer(tc, KYDServer, KYDSound);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkVNC))
+                    result &= TCManagerApi.ManagerSetVNCServer(tc, VNCOnOff, VNCPassword);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkAutomatically))
+                    result &= TCManagerApi.ManagerAutomatically(tc, AutomaticallyOnOffIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkDualMonitor))
+                    result &= TCManagerApi.ManagerSetDualMonitor(tc, strDualMonitor[cbDualMonitorSelectItem]);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkSpiceToolbar))
+                    result &= TCManagerApi.ManagerSpiceToolbar(tc, SpiceToolbarOnOffIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkVmwareToolbar))
+                    result &= TCManagerApi.ManagerVmwareToolbar(tc, VmwareToolbarOnOffIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkCitrixHDXCamera))
+                    result &= TCManagerApi.ManagerCitrixHDXCamera(tc, CitrixHDXCameraIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkCitrixToolbar))
+                    result &= TCManagerApi.ManagerCitrixToolbar(tc, CitrixToolbarIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkCitrixPrinter))
+                    result &= TCManagerApi.ManagerCitrixPrinter(tc, CitrixPrinterIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkUsbFlash))
+                    result &= TCManagerApi.ManagerSetUsbFlashRW(tc, USBSelectedIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkScreenshot))
+                    result &= TCManagerApi.ManagerScreenshot(tc, ScrotPath);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkJYClient))
+                    result &= TCManagerApi.ManagerJYClient(tc, jyclientSelectIndex == 0);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkTCMCertificate))
+                    result &= TCManagerApi.ManagerEncryptKey(tc);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkDelTCMCertificate))
+                    result &= TCManagerApi.ManagerDelTCMCertificate(tc);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkHostName))
+                    result &= TCManagerApi.ManagerSetHostname(tc, getHostNameFormats(classRoom.ThinClientNamePR, classRoom.ThinClientNamePostfix, idx));
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkDesktopBinding))
+                    result &= TCManagerApi.ManagerDesktopBinding(tc, classRoom.ServerAddress + ";" +
+                        getUserName(classRoom.UserNamePR, classRoom.UserNamePostfix, idx) + ";" + classRoom.Password);
+                if (tasks.Contains(frmMain.frmMainTaskMgrChkUpgrade))
+                {
+                    // 终端重启后 GetTaskResult 比较版本
+                    bool update = TCManagerApi.ManagerSystemUpdate(tc);
+                    DisplayTaskResult(frmMain, tc, update ? 2 : 3, update);
+                    result &= update && GetTaskResult(tc, frmMain);
+                }
+            }
+            catch (Exception e)
+            {
+                Util.log(e.ToString());
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 任务列表第 7 列显示 TCMCerStatus 读出的证书状态：无（黄）、有效（绿）、无效（红）
+        /// </summary>
+        public void DisplayCertificateStatus(JYfrmMain frmMain, ThinClient tc)
+        {
+            try
+            {
+                TCCertificateStatus status = frmMain.TCMCerStatus(tc);
+                frmMain.Invoke(new Action(() =>
+                {
+                    foreach (DataGridViewRow dgvr in frmMain.dgvTaskDisplay.Rows)
+                    {
+                        if (dgvr.Tag == tc)
+                        {
+                            dgvr.Cells[7].Value = status == TCCertificateStatus.None ? TextNoneCertificate
+                                : status == TCCertificateStatus.Match ? TextValidCertificate : TextInvalidCertificate;
+                            dgvr.Cells[7].Style.BackColor = status == TCCertificateStatus.None ? Color.Yellow
+                                : status == TCCertificateStatus.Match ? Color.Green : Color.Red;
+                        }
+                    }
+                }));
+            }
+            catch (Exception e)
+            {
+                Util.log(e.ToString());
+            }
         }
 
         public bool IsThinclientConnect(ThinClient tc)
