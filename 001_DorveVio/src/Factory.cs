@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Text;
 using CyvoVel;
 using Newtonsoft.Json.Linq;
 
@@ -25,10 +27,26 @@ namespace DorveVio
             List<ConnectionEntity> list = new List<ConnectionEntity>();
             foreach (JToken item in connections)
             {
-                list.Add(new ConnectionEntity(item));
+                // 终端发来的名称是 StringToHex 的十六进制：列表、对话框和重名比较都用原文
+                ConnectionEntity entity = new ConnectionEntity(item);
+                entity.Name = HexToName(entity.Name);
+                list.Add(entity);
             }
             ConnectionEntityList = list;
             return list;
+        }
+
+        /// <summary>
+        /// StringToHex 的逆转换：每两位十六进制是一个字符的低字节
+        /// </summary>
+        private static string HexToName(string hex)
+        {
+            StringBuilder name = new StringBuilder();
+            for (int i = 0; i + 1 < hex.Length; i += 2)
+            {
+                name.Append((char)Convert.ToByte(hex.Substring(i, 2), 16));
+            }
+            return name.ToString();
         }
 
         public static void updateConnectionEntityList(List<ConnectionEntity> list)

@@ -393,7 +393,7 @@ namespace DorveVio
                     FrmAddRDPTemplateTbPassword.Enabled = true;
 
                     FrmAddRDPTemplateTbUserName.Text = conn.UserName;
-                    FrmAddRDPTemplateTbPassword.Text = conn.Password.Replace("+", "=");
+                    FrmAddRDPTemplateTbPassword.Text = conn.Password;
                     FrmAddRDPTemplateTbDomainName.Text = conn.Domain;
                 }
                 else

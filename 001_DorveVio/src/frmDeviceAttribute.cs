@@ -409,9 +409,9 @@ namespace DorveVio
                         }
                         // The server address arrives with '^' in place of '%'. Restoring '%' lets
                         // UnescapeDataString decode it, so "a^20b" becomes "a%20b" and then "a b".
-                        // The name column is hex and goes through HexToString.
+                        // Factory has already decoded the hex name.
                         this.frmDAdgvConnectInfo.Rows.Add((No++).ToString(),
-                                HexToString(conn[i].Name),
+                                conn[i].Name,
                                 ConnectType,
                                 Uri.UnescapeDataString(conn[i].ServerAddress.ToString().Replace('^', '%')),
                                 AutoConnectType,
@@ -1271,7 +1271,12 @@ namespace DorveVio
                 {
                     this.DisplayStatus(strSaveConnection);
                     // The dialog's config string is added to the device, then the list is rebuilt
-                    // so the new entry appears.
+                    // so the new entry appears. A new auto-connect entry has already switched the
+                    // others off in Factory's list, which is sent first.
+                    if (ConnectionConfig.Contains("'autoConnect':'true'"))
+                    {
+                        tc.UpdateConnections2(Factory.ConnectionEntityList);
+                    }
                     tc.AddConnection(ConnectionConfig);
                     Load2Listview();
                     DisplayStatus(strAddConnectOk);
