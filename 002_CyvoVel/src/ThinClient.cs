@@ -119,7 +119,8 @@ namespace CyvoVel
             {
                 using (TcpClient client = SocketTimeOut.TryConnect(IP, _port, 2000))
                 {
-                    if (!client.Connected)
+                    // TryConnect 失败时返回已关闭的 client（Client 为 null）
+                    if (client.Client == null || !client.Connected)
                     {
                         return null;
                     }

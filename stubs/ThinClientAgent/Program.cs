@@ -1,5 +1,5 @@
 // Stand-in for a thin-client device (the agent a real TC runs on port 5680), used because no
-// real device can be had here. Serves /work/shared/tc-protocol.md from state kept in memory.
+// real device can be had here. Serves shared/tc-protocol.md from state kept in memory.
 // Run: mono ThinClientAgent.exe --ip 127.0.0.2 [--port 5680] [--name TC-A] [--mac 00:11:22:33:44:55]
 using System;
 using System.Collections.Generic;
