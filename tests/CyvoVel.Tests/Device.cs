@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -115,6 +116,50 @@ namespace CyvoVel.Tests
                 int length = (head[1] << 24) | (head[2] << 16) | (head[3] << 8) | head[4];
                 var reply = Newtonsoft.Json.Linq.JObject.Parse(System.Text.Encoding.UTF8.GetString(reader.ReadBytes(length)));
                 return reply["value"];
+            }
+        }
+    }
+
+    /// <summary>
+    /// Writes a firmware package as TCManagerApi.UnpackUpdatePackage reads it: the base64 md5
+    /// list in 1024 chars, the base64 jyupdate.sh in 204800 chars, then the tar.gz.
+    /// </summary>
+    public static class UpdatePackage
+    {
+        public static string Write(string folder, string version, bool goodMd5 = true)
+        {
+            string source = Path.Combine(folder, "pkg");
+            Directory.CreateDirectory(Path.Combine(source, "rootfs"));
+            File.WriteAllText(Path.Combine(source, "rootfs", "agent.bin"), "firmware " + version);
+            string tarGz = Path.Combine(folder, "jyupdate.tar.gz");
+            Assert.True(ICSharpZipCodeImpl.PackTarGzArchive(source, "rootfs", tarGz));
+            string sh = "tar zxvf jyupdate.tar.gz -C ./\ncp -r rootfs/* /\necho " + version + " >~/lastupdate\n";
+            string md5 = Md5(Encoding.ASCII.GetBytes(sh)) + "  jyupdate.sh\n"
+                + (goodMd5 ? Md5(File.ReadAllBytes(tarGz)) : new string('0', 32)) + "  jyupdate.tar.gz\n";
+
+            string package = Path.Combine(folder, "update.pkg");
+            using (var stream = File.Create(package))
+            {
+                Block(stream, md5, 1024);
+                Block(stream, sh, 51200 * 4);
+                byte[] archive = File.ReadAllBytes(tarGz);
+                stream.Write(archive, 0, archive.Length);
+            }
+            return package;
+        }
+
+        private static void Block(Stream stream, string text, int size)
+        {
+            byte[] block = new byte[size];
+            Encoding.ASCII.GetBytes(Convert.ToBase64String(Encoding.ASCII.GetBytes(text))).CopyTo(block, 0);
+            stream.Write(block, 0, size);
+        }
+
+        private static string Md5(byte[] data)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                return BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "").ToLower();
             }
         }
     }

@@ -46,52 +46,10 @@ namespace CyvoVel.Tests
             Assert.True(IsPng(Assert.Single(Directory.GetFiles(folder, "*.png"))));
         }
 
-        /// <summary>
-        /// Writes a package as UnpackUpdatePackage reads it: the base64 md5 list in 1024 chars,
-        /// the base64 jyupdate.sh in 204800 chars, then the tar.gz.
-        /// </summary>
-        private string Package(string version, bool goodMd5)
-        {
-            string source = Path.Combine(folder, "pkg");
-            Directory.CreateDirectory(Path.Combine(source, "rootfs"));
-            File.WriteAllText(Path.Combine(source, "rootfs", "agent.bin"), "firmware " + version);
-            string tarGz = Path.Combine(folder, "jyupdate.tar.gz");
-            Assert.True(ICSharpZipCodeImpl.PackTarGzArchive(source, "rootfs", tarGz));
-            string sh = "tar zxvf jyupdate.tar.gz -C ./\ncp -r rootfs/* /\necho " + version + " >~/lastupdate\n";
-            string shFile = Path.Combine(folder, "jyupdate.sh");
-            File.WriteAllText(shFile, sh);
-            string md5 = Md5(shFile) + "  jyupdate.sh\n" + (goodMd5 ? Md5(tarGz) : new string('0', 32)) + "  jyupdate.tar.gz\n";
-
-            string package = Path.Combine(folder, "update.pkg");
-            using (var stream = File.Create(package))
-            {
-                Write(stream, Convert.ToBase64String(Encoding.ASCII.GetBytes(md5)), 1024);
-                Write(stream, Convert.ToBase64String(Encoding.ASCII.GetBytes(sh)), 51200 * 4);
-                byte[] archive = File.ReadAllBytes(tarGz);
-                stream.Write(archive, 0, archive.Length);
-            }
-            return package;
-        }
-
-        private static void Write(Stream stream, string text, int size)
-        {
-            byte[] block = new byte[size];
-            Encoding.ASCII.GetBytes(text, 0, text.Length, block, 0);
-            stream.Write(block, 0, size);
-        }
-
-        private static string Md5(string file)
-        {
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-            {
-                return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLower();
-            }
-        }
-
         [Fact]
         public void FirmwareUpdateBringsThePackageVersion()
         {
-            Assert.True(api.ManagerPrepareUpdate(Package("20261213093000", true)));
+            Assert.True(api.ManagerPrepareUpdate(UpdatePackage.Write(folder, "20261213093000")));
             Assert.Equal("20261213093000", api.ManagerFirmwareVersion());
             Assert.True(GlobalUtils.ValidProcess("jycommon"));
             Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), "jyupdate", "rootfs", "agent.bin")));
@@ -106,7 +64,7 @@ namespace CyvoVel.Tests
         [Fact]
         public void APackageWithAWrongMd5IsRefused()
         {
-            Assert.False(api.ManagerPrepareUpdate(Package("20261213093000", false)));
+            Assert.False(api.ManagerPrepareUpdate(UpdatePackage.Write(folder, "20261213093000", false)));
         }
 
         public override void Dispose()

@@ -151,7 +151,7 @@ namespace DorveVio.Tests
             Click("frmDAbtnOk");
             Assert.Contains("The system update file does not exist.", ui.Messages.Last());
 
-            C<TextBox>("tbSystemUpdate").Text = Package("20261213093000");
+            C<TextBox>("tbSystemUpdate").Text = UpdatePackage.Write(folder, "20261213093000");
             bool waited = false;
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -167,41 +167,6 @@ namespace DorveVio.Tests
             Assert.True(device.WaitFor(true, 10000));
             Assert.True(FrmMainViewModel.TCManagerApi.ManagerScanThinClient(tc));
             Assert.Equal("20261213093000", tc.Version);
-        }
-
-        /// <summary>
-        /// A package as UnpackUpdatePackage reads it: the base64 md5 list in 1024 chars, the base64
-        /// jyupdate.sh in 204800 chars, then the tar.gz.
-        /// </summary>
-        private string Package(string version)
-        {
-            Directory.CreateDirectory(Path.Combine(folder, "pkg", "rootfs"));
-            File(Path.Combine("pkg", "rootfs", "agent.bin"), version);
-            string tarGz = Path.Combine(folder, "jyupdate.tar.gz");
-            Assert.True(ICSharpZipCodeImpl.PackTarGzArchive(Path.Combine(folder, "pkg"), "rootfs", tarGz));
-            string sh = "tar zxvf jyupdate.tar.gz -C ./\necho " + version + " >~/lastupdate\n";
-            string md5 = Md5(Encoding.ASCII.GetBytes(sh)) + "  jyupdate.sh\n" + Md5(System.IO.File.ReadAllBytes(tarGz)) + "  jyupdate.tar.gz\n";
-            string package = Path.Combine(folder, "update.pkg");
-            using (var stream = System.IO.File.Create(package))
-            {
-                foreach (var block in new[] { Tuple.Create(md5, 1024), Tuple.Create(sh, 51200 * 4) })
-                {
-                    byte[] bytes = new byte[block.Item2];
-                    Encoding.ASCII.GetBytes(Convert.ToBase64String(Encoding.ASCII.GetBytes(block.Item1))).CopyTo(bytes, 0);
-                    stream.Write(bytes, 0, bytes.Length);
-                }
-                byte[] archive = System.IO.File.ReadAllBytes(tarGz);
-                stream.Write(archive, 0, archive.Length);
-            }
-            return package;
-        }
-
-        private static string Md5(byte[] data)
-        {
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-            {
-                return BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "").ToLower();
-            }
         }
 
         public override void Dispose()

@@ -212,7 +212,7 @@ namespace DorveVio.Tests
                             shown.Add(Convert.ToString(form.dgvTaskDisplay.Rows[e.RowIndex].Cells[9].Value));
                         }
                     };
-                    form.frmMainTaskMgrTbUpgrade.Text = Package(folder, "20261213093000");
+                    form.frmMainTaskMgrTbUpgrade.Text = UpdatePackage.Write(folder, "20261213093000");
 
                     Run(ui, form, 60000, form.frmMainTaskMgrChkUpgrade);
 
@@ -228,48 +228,6 @@ namespace DorveVio.Tests
                     }
                     Directory.Delete(folder, true);
                 }
-            }
-        }
-
-        /// <summary>
-        /// A package as UnpackUpdatePackage reads it (from CyvoVel.Tests/NfsTests.cs): the base64 md5
-        /// list in 1024 chars, the base64 jyupdate.sh in 204800 chars, then the tar.gz.
-        /// </summary>
-        private static string Package(string folder, string version)
-        {
-            string source = Path.Combine(folder, "pkg");
-            Directory.CreateDirectory(Path.Combine(source, "rootfs"));
-            File.WriteAllText(Path.Combine(source, "rootfs", "agent.bin"), "firmware " + version);
-            string tarGz = Path.Combine(folder, "jyupdate.tar.gz");
-            Assert.True(ICSharpZipCodeImpl.PackTarGzArchive(source, "rootfs", tarGz));
-            string sh = "tar zxvf jyupdate.tar.gz -C ./\ncp -r rootfs/* /\necho " + version + " >~/lastupdate\n";
-            string shFile = Path.Combine(folder, "jyupdate.sh");
-            File.WriteAllText(shFile, sh);
-            string md5 = Md5(shFile) + "  jyupdate.sh\n" + Md5(tarGz) + "  jyupdate.tar.gz\n";
-
-            string package = Path.Combine(folder, "update.pkg");
-            using (var stream = File.Create(package))
-            {
-                Write(stream, Convert.ToBase64String(Encoding.ASCII.GetBytes(md5)), 1024);
-                Write(stream, Convert.ToBase64String(Encoding.ASCII.GetBytes(sh)), 51200 * 4);
-                byte[] archive = File.ReadAllBytes(tarGz);
-                stream.Write(archive, 0, archive.Length);
-            }
-            return package;
-        }
-
-        private static void Write(Stream stream, string text, int size)
-        {
-            byte[] block = new byte[size];
-            Encoding.ASCII.GetBytes(text, 0, text.Length, block, 0);
-            stream.Write(block, 0, size);
-        }
-
-        private static string Md5(string file)
-        {
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-            {
-                return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLower();
             }
         }
     }
