@@ -1177,11 +1177,10 @@ namespace DorveVio
                 }
                 if (frmDAcbSystemUpdate.Checked)
                 {
-                    // The update is prepared from the local file path, not the device. The update
-                    // call runs even when preparation returned false, and its result replaces the
-                    // preparation result.
-                    result = tcMgr.ManagerPrepareUpdate(tbSystemUpdate.Text);
-                    result = tcMgr.ManagerSystemUpdate((ThinClient)Tag);
+                    // The update is prepared from the local file path, not the device; the update
+                    // is sent only when preparation succeeded.
+                    result = tcMgr.ManagerPrepareUpdate(tbSystemUpdate.Text)
+                        && tcMgr.ManagerSystemUpdate((ThinClient)Tag);
                 }
             }
             catch (Exception e)

@@ -75,7 +75,6 @@ namespace CyvoVel
         public string IEEE8021xUsername { get; set; }
         public string IEEE8021xPassword { get; set; }
         public bool IsUsbEnable { get; set; }
-        public bool UsbFlashReadonly { get; set; }
         public TCConnectType GetConnectTypeByLicense { get; set; }
         public TCConnectType GetConnectTypeByPatch { get; set; }
         public Features Features { get; set; }
@@ -88,13 +87,11 @@ namespace CyvoVel
         public string UsbCount { get; set; }
         public string OemVersion { get; set; }
         public string QuasaviaVersion { get; set; }
-        public string WeatherometerStatus { get; set; }
         public string KYDServer { get; set; }
         public string KYDSound { get; set; }
         public bool VNCOn { get; set; }
         public string VNCPassword { get; set; }
         public bool VAudioOn { get; set; }
-        public bool TCIsiTALCOpen { get; set; }
         public string FrequencyTempValue { get; set; }
         public string CloseKernelTempValue { get; set; }
         public string PoweroffTempValue { get; set; }
@@ -616,7 +613,6 @@ namespace CyvoVel
             {
                 return false;
             }
-            WeatherometerStatus = value["running"].ToString();
             return (bool)value["running"];
         }
 
@@ -678,8 +674,7 @@ namespace CyvoVel
         public bool IsUsbFlashReadonly()
         {
             JToken value = Get("usbFlash");
-            UsbFlashReadonly = value != null && (bool)value["readonly"];
-            return UsbFlashReadonly;
+            return value != null && (bool)value["readonly"];
         }
 
         public bool SetUsbFlash(bool isReadonly)
@@ -884,8 +879,7 @@ namespace CyvoVel
         public bool IsiTALCOpen()
         {
             JToken value = Get("italc");
-            TCIsiTALCOpen = value != null && (bool)value["on"];
-            return TCIsiTALCOpen;
+            return value != null && (bool)value["on"];
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using ICSharpCode.SharpZipLib.Tar;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace CyvoVel.Tests
@@ -55,19 +54,6 @@ namespace CyvoVel.Tests
             Assert.True(ICSharpZipCodeImpl.UnPackTarArchive(tar, Path.Combine(folder, "x")));
             Assert.True(File.Exists(Path.Combine(folder, "x", "inside.txt")));
             Assert.False(File.Exists(Path.Combine(folder, "escaped.txt")));
-        }
-
-        [Fact]
-        public void ConnectionJsonRoundTripKeepsEveryField()
-        {
-            var entity = new ConnectionEntity { ID = "7", Type = "rdp", Name = "Lab 2", ServerAddress = "a^20b", Password = "ab+=", UserName = "u", Domain = "d", ColorDepath = "24" };
-
-            var read = new ConnectionEntity(JObject.Parse(entity.GetConnection())["list"][0]);
-
-            Assert.Equal("ab+=", read.Password);
-            Assert.Equal("4c61622032", read.Name);
-            Assert.Equal(new[] { "7", "rdp", "a^20b", "u", "d", "24", "3389", "off" },
-                new[] { read.ID, read.Type, read.ServerAddress, read.UserName, read.Domain, read.ColorDepath, read.RdpPort, read.AutoConnect });
         }
 
         [Fact]

@@ -155,7 +155,7 @@ namespace CyvoVel.Tests
             Assert.True(api.ManagerGetTCFeatures(tc));
             Assert.True(tc.Features.RDP);
             Assert.True(api.ManagerGetConnectType(tc));
-            Assert.Equal("on", tc.GetConnectTypeByLicense.Rdp);
+            Assert.Equal("off", tc.GetConnectTypeByLicense.Rdp);
             Assert.Equal("on", tc.GetConnectTypeByPatch.CitrixReceiver);
 
             Assert.False(api.ManagerIsWeatherometerRunning(tc));

@@ -14,7 +14,14 @@ namespace DorveVio.Tests
             "frmDABtnAddoVirtConnection", "frmDABtnAddCitrixReceiverConnection", "frmDABtnAddRDSConnection", "frmDABtnAddSPICEConnection" };
         private static readonly string[] types = { "deskpool", "rdp", "vmwareView", "ovirt", "citrixReceiver", "rds", "spice" };
 
-        public DeviceAttributeConnectionTests() : base("127.0.0.42") { }
+        public DeviceAttributeConnectionTests() : base("127.0.0.42", d =>
+        {
+            foreach (string type in types)
+            {
+                d["readOnly"]["connectType"]["license"][type] = "on";
+            }
+        })
+        { }
 
         private JArray Connections()
         {

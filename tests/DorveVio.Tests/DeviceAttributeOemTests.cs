@@ -9,15 +9,18 @@ using Xunit;
 namespace DorveVio.Tests
 {
     /// <summary>
-    /// A device whose RDS patch and SPICE licence are "off" and which reports no OS, and the OEM
-    /// switches as App.config would set them.
+    /// A device licensed for every type but SPICE, whose RDS patch is "off" and which reports no OS,
+    /// and the OEM switches as App.config would set them.
     /// </summary>
     public class DeviceAttributeOemTests : DeviceAttributeTests
     {
         public DeviceAttributeOemTests() : base("127.0.0.45", d =>
         {
             d["readOnly"]["connectType"]["patch"]["rds"] = "off";
-            d["readOnly"]["connectType"]["license"]["spice"] = "off";
+            foreach (string type in new[] { "deskpool", "rdp", "vmwareView", "ovirt", "citrixReceiver", "rds" })
+            {
+                d["readOnly"]["connectType"]["license"][type] = "on";
+            }
             d["info"]["osInfo"] = "";
         })
         { }

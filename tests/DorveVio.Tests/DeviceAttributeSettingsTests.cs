@@ -97,6 +97,7 @@ namespace DorveVio.Tests
             Assert.Equal("Network settings saved.", Status);
             Assert.Equal("lab", (string)Raw.Get(ip, "wifi")["ssid"]);
             C<TextBox>("tbWifiSSID").Text = "";
+            C<TextBox>("tbWifiPassword").Text = "";
             Click("btRefreshWifi");
             Assert.True(ui.PumpUntil(() => C<Label>("lbSigStrength").Text == "83%"));
             Assert.Equal(new[] { "lab", "secret" }, new[] { C<TextBox>("tbWifiSSID").Text, C<TextBox>("tbWifiPassword").Text });

@@ -16,7 +16,7 @@ namespace DorveVio.Tests
         private const string ip = "127.0.0.44";
         private readonly string folder = Path.Combine(Path.GetTempPath(), "tc44-" + Path.GetRandomFileName());
 
-        public DeviceAttributeSystemTests() : base(ip)
+        public DeviceAttributeSystemTests() : base(ip, d => d["readOnly"]["connectType"]["license"]["spice"] = "on")
         {
             Directory.CreateDirectory(folder);
         }
@@ -165,6 +165,12 @@ namespace DorveVio.Tests
             Assert.True(waited);
             Assert.True(device.WaitFor(false, 5000));
             Assert.True(device.WaitFor(true, 10000));
+            Assert.True(FrmMainViewModel.TCManagerApi.ManagerScanThinClient(tc));
+            Assert.Equal("20261213093000", tc.Version);
+
+            // a package whose tar.gz fails its md5 is not sent to the device
+            C<TextBox>("tbSystemUpdate").Text = UpdatePackage.Write(folder, "20261214000000", false);
+            Assert.Equal("Operation failed.", Apply("frmDAcbSystemUpdate"));
             Assert.True(FrmMainViewModel.TCManagerApi.ManagerScanThinClient(tc));
             Assert.Equal("20261213093000", tc.Version);
         }

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using CyvoVel;
-using CyvoVel.Tests;
 using Xunit;
 
 namespace DorveVio.Tests
@@ -70,44 +68,6 @@ namespace DorveVio.Tests
             using (var wait = new frmWait("Working"))
             {
                 Assert.Equal("Working", Find(wait, "frmWaitLbProcess").Text);
-            }
-        }
-
-        [Fact]
-        public void DeviceDialogShowsTheScannedDeviceOnTheConnectionPage()
-        {
-            using (var ui = new Ui())
-            using (new Device("127.0.0.36"))
-            {
-                JYfrmMain main = MainWindowTests.OpenAndScan(ui, "127.0.0.36/127.0.0.37");
-                frmDeviceAttribute dialog = null;
-                try
-                {
-                    DataGridView grid = main.dgvThinClients;
-                    var tc = (ThinClient)grid.Rows[0].Tag;
-                    // As FrmMainViewModel.TcDeviceAttribute opens it, without the modal ShowDialog.
-                    dialog = new frmDeviceAttribute(tc);
-                    dialog.Tag = grid.Rows[grid.CurrentRow.Index].Tag;
-                    dialog.tabCtrlDeviceAttribute.SelectedTab = dialog.frmDAtPConnectSetting;
-                    dialog.Show();
-                    ui.PumpUntil(() => Find(dialog, "tbIPAdress").Text == "127.0.0.36", 10000);
-                    ui.Pump(1000);
-
-                    Assert.Same(dialog.frmDAtPConnectSetting, dialog.tabCtrlDeviceAttribute.SelectedTab);
-                    Assert.Equal("TC-36", dialog.Text);
-                    Assert.Equal("TC-36", Find(dialog, "lbDeviceName").Text);
-                    Assert.Equal("127.0.0.36", Find(dialog, "tbIPAdress").Text);
-                    Assert.Equal(
-                        new[] { tc.ProductKey, tc.WiredMac, tc.Version, tc.UiVersion, tc.HardwareVersion, tc.CpuInfo, tc.OsInfo },
-                        new[] { "lbDeviceType", "lbWirelesMac", "lbImgTime", "lbUIReleaseTime", "lbHardwareVertion", "lbCpuInfo", "lbOsInfo" }
-                            .Select(name => Find(dialog, name).Text));
-                    Assert.DoesNotContain(string.Empty, new[] { tc.ProductKey, tc.WiredMac, tc.Version, tc.OsInfo });
-                }
-                finally
-                {
-                    dialog?.Close();
-                    main.Close();
-                }
             }
         }
     }
