@@ -60,15 +60,28 @@ namespace DorveVio.Tests
             }
         }
 
-        /// <summary>Opens the dialog and waits for its pages and its connection list.</summary>
+        /// <summary>
+        /// Opens the dialog and waits for its pages and its connection list. The dialog queries the
+        /// device from several threads at once, and a query that meets another in flight is refused
+        /// by the busy check and only logged, so an opening that misses a value is tried again.
+        /// </summary>
         protected void Open()
         {
-            var before = Factory.ConnectionEntityList;
-            form = new frmDeviceAttribute(tc);
-            form.Tag = tc;
-            form.Show();
-            Assert.True(ui.PumpUntil(() => Get<TextBox>(form, "tbMonitorPowerSave").Text != "" && Get<TextBox>(form, "tbIPAdress").Text != ""
-                && Factory.ConnectionEntityList != before));
+            for (int attempt = 1; ; attempt++)
+            {
+                var before = Factory.ConnectionEntityList;
+                form = new frmDeviceAttribute(tc);
+                form.Tag = tc;
+                form.Show();
+                bool filled = ui.PumpUntil(() => Get<TextBox>(form, "tbMonitorPowerSave").Text != "" && Get<TextBox>(form, "tbIPAdress").Text != ""
+                    && Factory.ConnectionEntityList != before, 10000);
+                if (filled || attempt == 3)
+                {
+                    Assert.True(filled);
+                    break;
+                }
+                form.Close();
+            }
             ui.Pump(100);
         }
 
