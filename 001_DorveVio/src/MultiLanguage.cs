@@ -92,9 +92,9 @@ namespace DorveVio
                  MenuStrip menu = (MenuStrip)control;
                  if (menu.Items.Count > 0)
                  {
-                     // Every top-level item must be a ToolStripMenuItem, or the cast in this loop
-                     // throws.
-                     foreach (ToolStripMenuItem item in menu.Items)
+                     // Only ToolStripMenuItems are walked; separators, text boxes and combo boxes
+                     // at the top level are skipped.
+                     foreach (ToolStripMenuItem item in menu.Items.OfType<ToolStripMenuItem>())
                      {
                          Loading(item, resources);
                      }

@@ -430,7 +430,7 @@ namespace DorveVio
             {
                 // Only the fetch is covered by this catch. The BeginInvoke delegate runs later on
                 // the UI thread, outside this try.
-                Console.WriteLine(e.Message);
+                Util.log(e.ToString());
             }
         }
 
@@ -505,7 +505,7 @@ namespace DorveVio
         {
             DisplayCitrixCertificate();
             Load2Listview();
-            this.Text = ((ThinClient)this.Tag).Addr;
+            this.Invoke((Action)delegate() { this.Text = ((ThinClient)this.Tag).Addr; });
         }
 
         /// <summary>
@@ -973,12 +973,20 @@ namespace DorveVio
                     {
                         lock (this)
                         {
-                            DisplayStatus(strLoadTemplate);
-                            // The file must hold a JSON array, or JArray.Parse throws.
-                            JArray jsonArray = JArray.Parse(File.ReadAllText(templatePath));
-                            tcMgr.ManagerSetConnections((ThinClient)Tag, jsonArray);
-                            Load2Listview();
-                            DisplayStatus(strLoadTemplateOk);
+                            try
+                            {
+                                DisplayStatus(strLoadTemplate);
+                                // The file must hold a JSON array, or JArray.Parse throws and the
+                                // import is only logged.
+                                JArray jsonArray = JArray.Parse(File.ReadAllText(templatePath));
+                                tcMgr.ManagerSetConnections((ThinClient)Tag, jsonArray);
+                                Load2Listview();
+                                DisplayStatus(strLoadTemplateOk);
+                            }
+                            catch (Exception ex)
+                            {
+                                Util.log(ex.ToString());
+                            }
                         }
                     }).Start();
                 }
@@ -1109,12 +1117,12 @@ namespace DorveVio
         /// <summary>
         /// Each checked operation is sent in a fixed order: password, USB, Citrix issue, iTALC
         /// issue, iTALC delete, iTALC switch, Citrix delete, TCM issue, TCM delete, then system
-        /// update. result is overwritten by each step, so only the last step run decides the
-        /// reported outcome.
+        /// update. Every step is sent, and the outcome is a success only when every step run
+        /// succeeded.
         /// </summary>
         private bool doTask()
         {
-            bool result = false;
+            bool result = true;
             ThinClient tc = (ThinClient)Tag;
             // The wait form runs its own message loop on a second thread through Application.Run.
             // That form can therefore only be closed from its thread, which is why the finally
@@ -1130,62 +1138,63 @@ namespace DorveVio
             {
                 if (frmDAcbPassword.Checked)
                 {
-                    result = tcMgr.ManagerPassword((ThinClient)Tag, tbPassword.Text);
+                    result &= tcMgr.ManagerPassword((ThinClient)Tag, tbPassword.Text);
                 }
                 if (frmDAcbUsbOperater.Checked)
                 {
                     // Index 0 means "Enable" and every other index "Disable", the same mapping
                     // DisplayUsbStatus uses when it reads the device.
-                    result = tcMgr.ManagerUSBOperate((ThinClient)Tag, cbUsbOperaterList.SelectedIndex == 0 ? "Enable" : "Disable");
+                    result &= tcMgr.ManagerUSBOperate((ThinClient)Tag, cbUsbOperaterList.SelectedIndex == 0 ? "Enable" : "Disable");
                 }
                 if (frmDACbCitrixKey.Checked)
                 {
-                    result = tcMgr.ManagerIssuedCitrixCer(tc, frmDAtbIssuedCitrixCer.Text.Trim());
+                    result &= tcMgr.ManagerIssuedCitrixCer(tc, frmDAtbIssuedCitrixCer.Text.Trim());
                 }
                 if (frmDACbiTALCCer.Checked)
                 {
-                    result = tcMgr.ManagerIssuediTALCCertificate(tc, frmDAtbIsuuedTeachingSoftwareCer.Text.Trim());
+                    result &= tcMgr.ManagerIssuediTALCCertificate(tc, frmDAtbIsuuedTeachingSoftwareCer.Text.Trim());
                 }
                 if (frmDACbDeliTALCCer.Checked)
                 {
-                    result = tcMgr.ManagerDeleteTeachingSoftwareCer(tc);
+                    result &= tcMgr.ManagerDeleteTeachingSoftwareCer(tc);
                 }
                 if (frmDACbDeliTALCOn_off.Checked)
                 {
                     if (frmDARbtniTALCOn.Checked)
                     {
-                        result = tcMgr.ManagerTeachingSoftwareSwitch(tc, true);
+                        result &= tcMgr.ManagerTeachingSoftwareSwitch(tc, true);
                     }
                     else
                     {
-                        result = tcMgr.ManagerTeachingSoftwareSwitch(tc, false);
+                        result &= tcMgr.ManagerTeachingSoftwareSwitch(tc, false);
                     }
                 }
                 if (frmDACbDelCitrixKey.Checked)
                 {
                     // The deleted certificate is the one shown in cbCitrixList, filled from the
                     // "value" fields in DisplayCitrixCertificate.
-                    result = tcMgr.ManagerDeleteCitrixCer(tc, cbCitrixList.Text);
+                    result &= tcMgr.ManagerDeleteCitrixCer(tc, cbCitrixList.Text);
                 }
                 if (frmDACbTCMCertificate.Checked)
                 {
-                    result = tcMgr.ManagerEncryptKey(tc);
+                    result &= tcMgr.ManagerEncryptKey(tc);
                 }
                 if (frmDACbDelectTCMCertificate.Checked)
                 {
-                    result = tcMgr.ManagerDelTCMCertificate(tc);
+                    result &= tcMgr.ManagerDelTCMCertificate(tc);
                 }
                 if (frmDAcbSystemUpdate.Checked)
                 {
                     // The update is prepared from the local file path, not the device; the update
                     // is sent only when preparation succeeded.
-                    result = tcMgr.ManagerPrepareUpdate(tbSystemUpdate.Text)
+                    result &= tcMgr.ManagerPrepareUpdate(tbSystemUpdate.Text)
                         && tcMgr.ManagerSystemUpdate((ThinClient)Tag);
                 }
             }
             catch (Exception e)
             {
                 Util.log(e.ToString());
+                result = false;
             }
             finally
             {
@@ -1263,7 +1272,7 @@ namespace DorveVio
 
                 if (!System.IO.File.Exists(strPath))
                 {
-                    System.IO.File.Create(strPath);
+                    System.IO.File.Create(strPath).Dispose();
                 }
                 JArray JarrayValue = new JArray();
                 new Thread(delegate()
@@ -1740,12 +1749,12 @@ namespace DorveVio
         /// <param name="text">需要显示的状态</param>
         public void DisplayStatus(string text)
         {
-            // DisplayStatus may be called from any thread. Invoke is synchronous, so a worker
-            // waits until the label is updated. The status label is also made visible, since it
-            // may still be hidden.
+            // DisplayStatus may be called from any thread. From a worker the update is posted
+            // with BeginInvoke, so a worker holding the form's lock never waits for the UI thread.
+            // The status label is also made visible, since it may still be hidden.
             if (this.frmDALbStatus.InvokeRequired)
             {
-                this.Invoke(new Action(() =>
+                this.BeginInvoke(new Action(() =>
                 {
                     this.frmDALbStatus.Visible = true;
                     this.frmDALbStatus.Text = text;
@@ -1843,15 +1852,18 @@ namespace DorveVio
                 }
 
                 // Each entry must have a "value" key. Items are appended without clearing, so each
-                // call adds to whatever the list already holds.
-                for (int i = 0; i < citrixArray.Count; i++)
+                // call adds to whatever the list already holds. The list is filled on the UI thread.
+                this.Invoke((Action)delegate()
                 {
-                    this.cbCitrixList.Items.Add(citrixArray[i]["value"].ToString());
-                }
-                if (this.cbCitrixList.Items.Count > 0)
-                {
-                    this.cbCitrixList.SelectedIndex = 0;
-                }
+                    for (int i = 0; i < citrixArray.Count; i++)
+                    {
+                        this.cbCitrixList.Items.Add(citrixArray[i]["value"].ToString());
+                    }
+                    if (this.cbCitrixList.Items.Count > 0)
+                    {
+                        this.cbCitrixList.SelectedIndex = 0;
+                    }
+                });
             }
             catch (Exception e)
             {

@@ -89,10 +89,9 @@ namespace DorveVio
             if (File.Exists(frmLoadCertificateTbCerPath.Text + "\\publicKey") &&
                 File.Exists(frmLoadCertificateTbCerPath.Text + "\\privateKey"))
             {
-                // File.Copy without overwrite throws if the target file exists, so importing the
-                // same name twice throws here.
-                File.Copy(frmLoadCertificateTbCerPath.Text + "\\publicKey", targetPath + "\\publicKey");
-                File.Copy(frmLoadCertificateTbCerPath.Text + "\\privateKey", targetPath + "\\privateKey");
+                // Importing the same name again replaces the key files.
+                File.Copy(frmLoadCertificateTbCerPath.Text + "\\publicKey", targetPath + "\\publicKey", true);
+                File.Copy(frmLoadCertificateTbCerPath.Text + "\\privateKey", targetPath + "\\privateKey", true);
             }
             else
             {

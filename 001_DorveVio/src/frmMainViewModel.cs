@@ -243,8 +243,8 @@ namespace DorveVio
             }
 
             // This branch only runs when app.data is missing or empty; it scans the local subnet
-            // held in ips.
-            if (!isTxt)
+            // held in ips, which stays null when no adapter holds localIP.
+            if (!isTxt && ips != null)
             {
                 int count = 0;
                 foreach (UInt32 ip in ips.Hosts())
@@ -594,14 +594,14 @@ namespace DorveVio
                                 // A matching device refreshes its network config; the row is
                                 // replaced only if the IP changed, and the replacement is appended
                                 // at the end, so row order shifts.
-                                if (row.Cells[1].Value.ToString().Equals(tc.Addr))
+                                if (row.Cells[2].Value.ToString().Equals(tc.Addr))
                                 {
                                     string TempStr = tc.IP;
                                     TCManagerApi.ManagerGetNetworkConfig(tc);
-                                    if (!tc.IP.Equals(row.Cells[2].Value.ToString()))
+                                    if (!tc.IP.Equals(row.Cells[3].Value.ToString()))
                                     {
                                         dgv.Rows.Remove(row);
-                                        dgv.Rows.Add((int)row.Cells[0].Value, tc.ProductKey, tc.Addr, tc.IP, tc.Mac, tc.Version, FrmMainFunctionTextAttribute, FrmMainFunctionTextHalt, FrmMainFunctionTextReboot);
+                                        dgv.Rows.Add((int)row.Cells[0].Value, tc.ProductKey, tc.Addr, tc.IP, tc.Mac, tc.Version, null, FrmMainFunctionTextAttribute, FrmMainFunctionTextHalt, FrmMainFunctionTextReboot);
                                         dgv.Rows[dgv.Rows.Count - 1].Tag = tc;
                                     }
                                     find = true;
@@ -649,14 +649,14 @@ namespace DorveVio
                                 // processed.
                                 foreach (DataGridViewRow row in dgv.Rows)
                                 {
-                                    if (row.Cells[2].Value.ToString().Equals(tc.Addr))
+                                    if (row.Cells[3].Value.ToString().Equals(tc.Addr))
                                     {
                                         string TempStr = tc.IP;
                                         TCManagerApi.ManagerGetNetworkConfig(tc);
-                                        if (!tc.IP.Equals(row.Cells[2].Value.ToString()))
+                                        if (!tc.IP.Equals(row.Cells[4].Value.ToString()))
                                         {
                                             dgv.Rows.Remove(row);
-                                            dgv.Rows.Add(false, row.Cells[1].Value, tc.Addr, tc.IP, tc.Mac, tc.Version, "", "");
+                                            dgv.Rows.Add(false, row.Cells[1].Value, tc.ProductKey, tc.Addr, tc.IP, tc.Mac, tc.Version, row.Cells[7].Value, "", "");
                                             dgv.Rows[dgv.Rows.Count - 1].Tag = tc;
                                         }
                                         find1 = true;
@@ -702,7 +702,7 @@ namespace DorveVio
             }
             catch (Exception ae)
             {
-                Console.WriteLine(ae.ToString());
+                Util.log(ae.ToString());
             }
         }
 

@@ -19,7 +19,7 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Painting is suspended at the end of setup, and AddItem resumes it.
+        /// Sets up the columns; AddItem suspends painting while it adds a row.
         /// </summary>
         private void frmTaskList_Load(object sender, EventArgs e)
         {
@@ -38,7 +38,6 @@ namespace DorveVio
                 FrmTaskListlistView1.Columns.Add(res.GetString("frmTaskListTextNumber"), 50, HorizontalAlignment.Center);
                 // A width of -2 sizes the column to its header text.
                 FrmTaskListlistView1.Columns.Add(res.GetString("frmTaskListTextTask"), -2, HorizontalAlignment.Center);
-                FrmTaskListlistView1.BeginUpdate();
             }
             catch (Exception ex)
             {
@@ -55,6 +54,7 @@ namespace DorveVio
             ListViewItem item = new ListViewItem();
             item.Text = i.ToString();
             item.SubItems.Add(Text);
+            FrmTaskListlistView1.BeginUpdate();
             FrmTaskListlistView1.Items.Add(item);
             FrmTaskListlistView1.EndUpdate();
         }

@@ -16,7 +16,7 @@ namespace DorveVio.Tests
             string source = Path.Combine(Path.GetTempPath(), "tcmkey-" + Path.GetRandomFileName());
             string name = "k" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Directory.CreateDirectory(source);
-            File.WriteAllText(Path.Combine(source, "publicKey"), "public key " + name);
+            File.WriteAllText(Path.Combine(source, "publicKey"), "old key");
             File.WriteAllText(Path.Combine(source, "privateKey"), "private key " + name);
             using (var ui = new Ui())
             using (new Device("127.0.0.66"))
@@ -26,15 +26,22 @@ namespace DorveVio.Tests
                 try
                 {
                     Assert.Equal("None", status());
-                    using (TaskTests.Accept<frmLoadCertificate>(f =>
+                    Action load = () =>
                     {
-                        f.Controls.Find("frmLoadCertificateTbCerName", true)[0].Text = name;
-                        f.Controls.Find("frmLoadCertificateTbCerPath", true)[0].Text = source;
-                    }))
-                    {
-                        form.LoadCertificate();
-                    }
+                        using (TaskTests.Accept<frmLoadCertificate>(f =>
+                        {
+                            f.Controls.Find("frmLoadCertificateTbCerName", true)[0].Text = name;
+                            f.Controls.Find("frmLoadCertificateTbCerPath", true)[0].Text = source;
+                        }))
+                        {
+                            form.LoadCertificate();
+                        }
+                    };
+                    load();
                     Assert.Contains(name, form.frmMainTaskMgrCbCertificate.Items.Cast<string>());
+                    // loading the same name again replaces its keys
+                    File.WriteAllText(Path.Combine(source, "publicKey"), "public key " + name);
+                    load();
 
                     form.frmMainTaskMgrCbCertificate.SelectedItem = name;
                     Assert.Equal("public key " + name, File.ReadAllText(Certificate.CertificateFilePath + "\\publicKey"));

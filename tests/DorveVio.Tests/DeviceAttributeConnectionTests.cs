@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CyvoVel;
 using Newtonsoft.Json.Linq;
@@ -86,6 +87,16 @@ namespace DorveVio.Tests
         public void EditCellsOpenTheEntryAndSendTheChangedList()
         {
             Entries(types.Length);
+            // a refresh in flight does not hold the list while it waits for this thread, so Edit can take it
+            Click("frmDAbtnRefreshList");
+            Thread.Sleep(200);
+            bool free = Monitor.TryEnter(form, 3000);
+            if (free)
+            {
+                Monitor.Exit(form);
+            }
+            ui.Pump(300);
+            Assert.True(free);
             for (int i = 0; i < types.Length; i++)
             {
                 WithDialog(() => Cell(i, "ColumnEdit"), d =>

@@ -118,6 +118,8 @@ namespace DorveVio.Tests
             Assert.True(FrmMainViewModel.TCManagerApi.ManagerGetCitrixCer(tc, ref citrix));
             Assert.Empty(citrix);
             Assert.False(FrmMainViewModel.TCManagerApi.ManagerIsExitiTALCCertificate(tc));
+            // a failed step is reported although a later one succeeds
+            Assert.Equal("Operation failed.", Apply("frmDACbDeliTALCCer", "frmDACbDeliTALCOn_off"));
 
             string kept = Certificate.CertificateFilePath;
             try

@@ -69,6 +69,12 @@ namespace DorveVio.Tests
             {
                 Assert.Equal("Working", Find(wait, "frmWaitLbProcess").Text);
             }
+            using (var main = new JYfrmMain())
+            {
+                // a separator at the top of the main menu is passed over when the language is applied
+                main.MainMenuStrip.Items.Insert(0, new ToolStripSeparator());
+                MultiLanguage.LoadLanguage(main, typeof(JYfrmMain));
+            }
         }
     }
 }

@@ -59,6 +59,12 @@ namespace DorveVio.Tests
                         task.Cells.Cast<DataGridViewCell>().Take(8).Select(c => c.Value));
 
                     Assert.Equal("1", form.frmMainTcMgrLbTCCount.Text);
+
+                    // scanning the device again refreshes its rows instead of adding rows
+                    FrmMainViewModel.TCManagerApi.ManagerScanThinClient("127.0.0.30");
+                    ui.Pump(1500);
+                    Assert.Single(form.dgvThinClients.Rows.Cast<DataGridViewRow>());
+                    Assert.Single(form.dgvTaskDisplay.Rows.Cast<DataGridViewRow>());
                 }
                 finally
                 {
