@@ -155,7 +155,10 @@ namespace DorveVio
                 ThinClient tc = (ThinClient)this.Tag;
 
                 List<ConnectionEntity> connectEditList = Factory.ConnectionEntityList;
-                for (int i = 0; i < connectEditList.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = connectEditList.FindIndex(c => String.Compare(c.ID, citrixConn.ID) != 0 && c.Name.Equals(tbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < connectEditList.Count; i++)
                 {
                     // The entry being edited is found by ID, so a renamed entry still matches.
                     if (String.Compare(connectEditList[i].ID, citrixConn.ID) == 0)
@@ -268,6 +271,7 @@ namespace DorveVio
                 {
                 }
                 ThinClient tc = (ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
 
                 foreach (ConnectionEntity id in Factory.ConnectionEntityList)
                 {
@@ -285,7 +289,7 @@ namespace DorveVio
                         return false;
                     }
                     // Only one connection may auto-connect.
-                    if (frmAddCitrixCbAutoConnect.Checked)
+                    if (frmAddCitrixCbAutoConnect.Checked && !taken)
                     {
                         id.AutoConnect = "off";
                     }

@@ -330,6 +330,7 @@ namespace DorveVio
                         break;
                 }
                 var tc = (CyvoVel.ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => FrmAddRDPTemplateTbConnectName.Text.Trim().Equals(c.Name));
 
                 foreach (CyvoVel.ConnectionEntity cc in Factory.ConnectionEntityList)
                 {
@@ -346,10 +347,10 @@ namespace DorveVio
                         return false;
                     }
 
-                    // Checking auto-connect clears it on the listed connections this loop visits,
-                    // using the literal "off"; EditConnectionInit reads any value without "true"
-                    // or "on" as unchecked.
-                    if (frmAddRDPTemplateCbAutoConnect.Checked)
+                    // Checking auto-connect clears it on the listed connections, using the literal
+                    // "off", only when no entry holds the name, so a refused add changes none;
+                    // EditConnectionInit reads any value without "true" or "on" as unchecked.
+                    if (frmAddRDPTemplateCbAutoConnect.Checked && !taken)
                     {
                         cc.AutoConnect = "off";
                     }
@@ -574,7 +575,10 @@ namespace DorveVio
                 var  owner = (frmDeviceAttribute)this.Owner;  
                 var conns = Factory.ConnectionEntityList;
 
-                for (int i = 0; i < conns.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = conns.FindIndex(c => String.Compare(c.ID, rdp.ID) != 0 && c.Name.Equals(FrmAddRDPTemplateTbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < conns.Count; i++)
                 {
                     // The entry is found by the ID of the entity this dialog was opened with.
                     // Every field is then written explicitly, whether its box is checked or not.

@@ -165,7 +165,10 @@ namespace DorveVio
                 ThinClient tc = (ThinClient)this.Tag;
 
                 List<ConnectionEntity> connectEditList = Factory.ConnectionEntityList;
-                for (int i = 0; i < connectEditList.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = connectEditList.FindIndex(c => String.Compare(c.ID, rdsConn.ID) != 0 && c.Name.Equals(tbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < connectEditList.Count; i++)
                 {
                     // The entry being edited is found by ID, not by name, so a renamed entry is
                     // still matched.
@@ -287,6 +290,7 @@ namespace DorveVio
                 {
                 }
                 ThinClient tc = (ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
 
                 // Every existing name counts as a duplicate here, because the new connection has
                 // no entry in the list yet.
@@ -308,8 +312,8 @@ namespace DorveVio
                         return false;
                     }
                     // Turns off auto-connect on existing entries, the same one-auto-connect rule
-                    // as in EditConnection.
-                    if (frmAddRDSCbAutoConnect.Checked)
+                    // as in EditConnection, only when no entry holds the name.
+                    if (frmAddRDSCbAutoConnect.Checked && !taken)
                     {
                         id.AutoConnect = "off";
                     }

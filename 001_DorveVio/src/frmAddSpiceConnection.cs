@@ -169,6 +169,7 @@ namespace DorveVio
                 while (!waitFrm.IsHandleCreated) { }
 
                 ThinClient tc = (ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => this.tbConnectName.Text.Trim().Equals(c.Name));
                 // Names are compared after trimming the input, with case-sensitive equality
                 // against the stored name.
                 foreach (ConnectionEntity ent in Factory.ConnectionEntityList)
@@ -183,8 +184,8 @@ namespace DorveVio
                     }
 
                     // Only one connection may auto-connect, so turning it on here turns it off on
-                    // every existing entry.
-                    if (this.frmAddSpiceConnCbAutoConn.Checked == true)
+                    // every existing entry, once no entry holds the name.
+                    if (this.frmAddSpiceConnCbAutoConn.Checked == true && !taken)
                     {
                         ent.AutoConnect = "off";
                     }
@@ -276,7 +277,10 @@ namespace DorveVio
             {
                 ThinClient tc = (ThinClient)this.Tag;
                 List<ConnectionEntity> cs = Factory.ConnectionEntityList;
-                for (int i = 0; i < cs.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = cs.FindIndex(c => string.Compare(c.ID, this.spice.ID) != 0 && c.Name.Equals(this.tbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < cs.Count; i++)
                 {
                     // The edited entry is skipped by the duplicate-name check, so keeping its
                     // current name is allowed.

@@ -198,11 +198,12 @@ namespace DorveVio
                 // Tag must hold a CyvoVel.ThinClient, or this cast throws and the exception is
                 // logged.
                 CyvoVel.ThinClient tc = (CyvoVel.ThinClient)Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
                 foreach (CyvoVel.ConnectionEntity item in Factory.ConnectionEntityList)
                 {
-                    // Any existing entry with the same name blocks the add, and the wait form is
-                    // closed before the message box is shown.
-                    if (tbConnectName.Text.Equals(item.Name))
+                    // Any existing entry with the same trimmed name blocks the add, and the wait form
+                    // is closed before the message box is shown.
+                    if (tbConnectName.Text.Trim().Equals(item.Name))
                     {
                         if (waitFrm.IsHandleCreated)
                         {
@@ -214,8 +215,8 @@ namespace DorveVio
                     else
                     {
                         // Only one connection should auto-connect, so choosing it here clears the
-                        // flag on the other entries.
-                        if (frmAddoVirtConnectionCbAutoConnect.Checked)
+                        // flag on the other entries, once no entry holds the name.
+                        if (frmAddoVirtConnectionCbAutoConnect.Checked && !taken)
                         {
                             item.AutoConnect = "off";
                         }
@@ -294,7 +295,10 @@ namespace DorveVio
             {
                 CyvoVel.ThinClient tc = (CyvoVel.ThinClient)Tag;
                 List<CyvoVel.ConnectionEntity> connArr = Factory.ConnectionEntityList;
-                for (int index = 0; index < connArr.Count; index++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = connArr.FindIndex(c => String.Compare(c.ID, ovirtConn.ID) != 0 && c.Name.Equals(tbConnectName.Text.Trim()));
+                for (int index = Math.Max(taken, 0); index < connArr.Count; index++)
                 {
                     // The edited entry is matched by ID rather than by name, so it can be renamed.
                     // Every other entry is then checked for a clashing name.

@@ -108,6 +108,26 @@ namespace DorveVio.Tests
         }
 
         [Fact]
+        public void AnEditRefusedForALaterEntrysNameChangesNoEntry()
+        {
+            Entries(types.Length);
+            Add(1, "Last", false, types.Length + 1);
+            Func<string> entries = () => string.Join("|", Factory.ConnectionEntityList.Select(c => c.Name + " " + c.ServerAddress + " " + c.AutoConnect));
+            string before = entries();
+            for (int i = 0; i < types.Length; i++)
+            {
+                WithDialog(() => Cell(i, "ColumnEdit"), d =>
+                {
+                    Check(d, "AutoConn").Checked = true;
+                    Ok(d, "Last", "new" + i);
+                    Assert.Contains("already exists", ui.Messages.Last());
+                    d.Close();
+                });
+                Assert.Equal(before, entries());
+            }
+        }
+
+        [Fact]
         public void DeleteAfterYesAndTemplatesSaveAndLoadTheList()
         {
             Entries(2);
