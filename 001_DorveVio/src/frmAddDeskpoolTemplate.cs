@@ -221,6 +221,8 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                // A caught exception keeps the dialog open instead of reporting success.
+                return false;
             }
             return true;
         }
@@ -299,6 +301,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                return false;
             }
             finally
             {

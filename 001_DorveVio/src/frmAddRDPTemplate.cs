@@ -207,7 +207,7 @@ namespace DorveVio
 
         /// <summary>
         /// Builds a new connection from the controls and rejects a name already in
-        /// Factory.ConnectionEntityList. Returns false to keep the dialog open.
+        /// Factory.ConnectionEntityList. Returns false to keep the dialog open, also on an error.
         /// </summary>
         public bool UserOption()
         {
@@ -358,7 +358,7 @@ namespace DorveVio
 
             }
             catch (Exception er)
-            { CyvoVel.Util.log(er.ToString()); }
+            { CyvoVel.Util.log(er.ToString()); return false; }
             finally
             {
                 // IsHandleCreated turns false once the form closes, so a wait form already closed
@@ -563,14 +563,14 @@ namespace DorveVio
 
         /// <summary>
         /// Writes the controls into the matching list entry, saves the list and pushes it to the
-        /// device in Tag. Returns false on a duplicate name.
+        /// device in Tag. Returns false on a duplicate name or an error.
         /// </summary>
         public bool EditConnection()
         {
             try
             {
                 // Tag must hold a CyvoVel.ThinClient and Owner a frmDeviceAttribute. A failed cast
-                // is caught and logged, and nothing is saved.
+                // is caught and logged, nothing is saved, and false keeps the dialog open.
                 var tc = (CyvoVel.ThinClient)this.Tag;  
                 var  owner = (frmDeviceAttribute)this.Owner;  
                 var conns = Factory.ConnectionEntityList;
@@ -789,7 +789,7 @@ namespace DorveVio
 
             }
 			catch (Exception er)
-            { CyvoVel.Util.log(er.ToString()); }
+            { CyvoVel.Util.log(er.ToString()); return false; }
 
             return true;
         }

@@ -237,9 +237,9 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                // A caught exception keeps the dialog open instead of reporting success.
+                return false;
             }
-            // Any caught exception is logged and still reported as success, so the dialog closes
-            // with OK.
             return true;
         }
         public bool AddNewConnect()
@@ -325,6 +325,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -336,8 +337,6 @@ namespace DorveVio
                     }));
                 }
             }
-            // Reached after any caught exception too, so the caller may get OK with
-            // strRdsConnectInfo still empty.
             return true;
         }
         #endregion

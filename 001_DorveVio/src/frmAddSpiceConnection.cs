@@ -198,6 +198,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -350,7 +351,7 @@ namespace DorveVio
                 // The updated list is saved before the device push starts.
                 Factory.updateConnectionEntityList(cs);
                 // Requires the owner to be a frmDeviceAttribute and Tag to be a ThinClient.
-                // Otherwise the cast throws, is logged, and the method still returns true.
+                // Otherwise the cast throws, is logged, and the method returns false.
                 frmDeviceAttribute frmOwner = (frmDeviceAttribute)this.Owner;
                 // Resource strings are read here, before the worker thread starts.
                 string frmAddConnectionText2 = res.GetString("frmAddConnectionText2");
@@ -367,6 +368,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             return true;
         }

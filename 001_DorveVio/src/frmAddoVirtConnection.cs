@@ -229,6 +229,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -379,6 +380,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             return true;
         }
