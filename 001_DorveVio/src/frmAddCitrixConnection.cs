@@ -78,13 +78,13 @@ namespace DorveVio
         {
             try
             {
-                if (tbConnectName.Text == String.Empty)
+                if (tbConnectName.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (tbSite.Text == String.Empty)
+                if (tbSite.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -114,15 +114,15 @@ namespace DorveVio
         {
             try
             {
-                // The text is not trimmed here, so only an empty box is rejected at this point;
-                // later code stores the trimmed value.
-                if(FrmAddRDPTemplateTbConnectName.Text==string.Empty)
+                // The text is trimmed as later code stores it, so a box of only spaces is rejected
+                // too.
+                if(FrmAddRDPTemplateTbConnectName.Text.Trim()==string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                        return;
                 }
 
-                if (FrmAddRDPTemplateTbServerAddr.Text == string.Empty)
+                if (FrmAddRDPTemplateTbServerAddr.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

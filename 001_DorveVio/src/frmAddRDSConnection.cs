@@ -81,15 +81,14 @@ namespace DorveVio
         {
             try
             {
-                // Only a truly empty field is rejected. Whitespace passes the check and is trimmed
-                // away when saved.
-                if (tbConnectName.Text == String.Empty)
+                // A field of only spaces counts as empty too, as it is trimmed away when saved.
+                if (tbConnectName.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (tbSite.Text == String.Empty)
+                if (tbSite.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -64,21 +64,21 @@ namespace DorveVio
 
         private void frmAddSpiceConnBtnOk_Click(object sender, EventArgs e)
         {
-            // Only an exactly empty field is rejected. Whitespace-only input passes this check and
-            // is trimmed to empty when saved, and the port is not checked as a number.
-            if (this.tbConnectName.Text == string.Empty)
+            // A field of only spaces counts as empty too, as it is trimmed when saved; the port is
+            // not checked as a number.
+            if (this.tbConnectName.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (this.tbServerAddr.Text == string.Empty)
+            if (this.tbServerAddr.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (this.tbPort.Text == string.Empty)
+            if (this.tbPort.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionText4"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -112,13 +112,13 @@ namespace DorveVio
             // with OK afterwards.
             try
             {
-                if (tbConnectName.Text == string.Empty)
+                if (tbConnectName.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddoVirtConnectionTextInputConnectName"), res.GetString("frmAddoVirtConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
-                if (tbSite.Text == string.Empty)
+                if (tbSite.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddoVirtConnectionTextInputWebsite"), res.GetString("frmAddoVirtConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
