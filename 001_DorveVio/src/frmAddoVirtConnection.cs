@@ -306,9 +306,9 @@ namespace DorveVio
                     if (String.Compare(connArr[index].ID, ovirtConn.ID) == 0)
                     {
                         connArr[index].Name = tbConnectName.Text.Trim();
-                        // Every "%" becomes "^" before unescaping, so no %XX sequence is left to
-                        // decode. For example, "a%20b" is stored as "a^20b".
-                        connArr[index].ServerAddress = Uri.UnescapeDataString(tbSite.Text.Trim().ToString().Replace("%", "^").ToString());
+                        // The box shows the address decoded, so it is escaped again and every "%"
+                        // stored as "^". For example, "a b" is stored as "a^20b".
+                        connArr[index].ServerAddress = Uri.EscapeUriString(tbSite.Text.Trim().ToString()).Replace("%", "^").ToString();
                         if (frmAddoVirtConnectionCbAutoConnect.Checked)
                         {
                             connArr[index].AutoConnect = "true";
