@@ -114,15 +114,15 @@ namespace DorveVio
         {
             try
             {
-                // The text is not trimmed here, so only an empty box is rejected at this point;
-                // later code stores the trimmed value.
-                if(FrmAddRDPTemplateTbConnectName.Text==string.Empty)
+                // The text is trimmed as later code stores it, so a box of only spaces is rejected
+                // too.
+                if(FrmAddRDPTemplateTbConnectName.Text.Trim()==string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                        return;
                 }
 
-                if (FrmAddRDPTemplateTbServerAddr.Text == string.Empty)
+                if (FrmAddRDPTemplateTbServerAddr.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -207,7 +207,7 @@ namespace DorveVio
 
         /// <summary>
         /// Builds a new connection from the controls and rejects a name already in
-        /// Factory.ConnectionEntityList. Returns false to keep the dialog open.
+        /// Factory.ConnectionEntityList. Returns false to keep the dialog open, also on an error.
         /// </summary>
         public bool UserOption()
         {
@@ -330,6 +330,7 @@ namespace DorveVio
                         break;
                 }
                 var tc = (CyvoVel.ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => FrmAddRDPTemplateTbConnectName.Text.Trim().Equals(c.Name));
 
                 foreach (CyvoVel.ConnectionEntity cc in Factory.ConnectionEntityList)
                 {
@@ -346,10 +347,10 @@ namespace DorveVio
                         return false;
                     }
 
-                    // Checking auto-connect clears it on the listed connections this loop visits,
-                    // using the literal "off"; EditConnectionInit reads any value without "true"
-                    // or "on" as unchecked.
-                    if (frmAddRDPTemplateCbAutoConnect.Checked)
+                    // Checking auto-connect clears it on the listed connections, using the literal
+                    // "off", only when no entry holds the name, so a refused add changes none;
+                    // EditConnectionInit reads any value without "true" or "on" as unchecked.
+                    if (frmAddRDPTemplateCbAutoConnect.Checked && !taken)
                     {
                         cc.AutoConnect = "off";
                     }
@@ -357,7 +358,7 @@ namespace DorveVio
 
             }
             catch (Exception er)
-            { CyvoVel.Util.log(er.ToString()); }
+            { CyvoVel.Util.log(er.ToString()); return false; }
             finally
             {
                 // IsHandleCreated turns false once the form closes, so a wait form already closed
@@ -562,19 +563,22 @@ namespace DorveVio
 
         /// <summary>
         /// Writes the controls into the matching list entry, saves the list and pushes it to the
-        /// device in Tag. Returns false on a duplicate name.
+        /// device in Tag. Returns false on a duplicate name or an error.
         /// </summary>
         public bool EditConnection()
         {
             try
             {
                 // Tag must hold a CyvoVel.ThinClient and Owner a frmDeviceAttribute. A failed cast
-                // is caught and logged, and nothing is saved.
+                // is caught and logged, nothing is saved, and false keeps the dialog open.
                 var tc = (CyvoVel.ThinClient)this.Tag;  
                 var  owner = (frmDeviceAttribute)this.Owner;  
                 var conns = Factory.ConnectionEntityList;
 
-                for (int i = 0; i < conns.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = conns.FindIndex(c => String.Compare(c.ID, rdp.ID) != 0 && c.Name.Equals(FrmAddRDPTemplateTbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < conns.Count; i++)
                 {
                     // The entry is found by the ID of the entity this dialog was opened with.
                     // Every field is then written explicitly, whether its box is checked or not.
@@ -785,7 +789,7 @@ namespace DorveVio
 
             }
 			catch (Exception er)
-            { CyvoVel.Util.log(er.ToString()); }
+            { CyvoVel.Util.log(er.ToString()); return false; }
 
             return true;
         }

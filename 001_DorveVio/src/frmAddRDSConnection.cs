@@ -81,15 +81,14 @@ namespace DorveVio
         {
             try
             {
-                // Only a truly empty field is rejected. Whitespace passes the check and is trimmed
-                // away when saved.
-                if (tbConnectName.Text == String.Empty)
+                // A field of only spaces counts as empty too, as it is trimmed away when saved.
+                if (tbConnectName.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (tbSite.Text == String.Empty)
+                if (tbSite.Text.Trim() == String.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -165,7 +164,10 @@ namespace DorveVio
                 ThinClient tc = (ThinClient)this.Tag;
 
                 List<ConnectionEntity> connectEditList = Factory.ConnectionEntityList;
-                for (int i = 0; i < connectEditList.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = connectEditList.FindIndex(c => String.Compare(c.ID, rdsConn.ID) != 0 && c.Name.Equals(tbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < connectEditList.Count; i++)
                 {
                     // The entry being edited is found by ID, not by name, so a renamed entry is
                     // still matched.
@@ -234,9 +236,9 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                // A caught exception keeps the dialog open instead of reporting success.
+                return false;
             }
-            // Any caught exception is logged and still reported as success, so the dialog closes
-            // with OK.
             return true;
         }
         public bool AddNewConnect()
@@ -287,6 +289,7 @@ namespace DorveVio
                 {
                 }
                 ThinClient tc = (ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
 
                 // Every existing name counts as a duplicate here, because the new connection has
                 // no entry in the list yet.
@@ -308,8 +311,8 @@ namespace DorveVio
                         return false;
                     }
                     // Turns off auto-connect on existing entries, the same one-auto-connect rule
-                    // as in EditConnection.
-                    if (frmAddRDSCbAutoConnect.Checked)
+                    // as in EditConnection, only when no entry holds the name.
+                    if (frmAddRDSCbAutoConnect.Checked && !taken)
                     {
                         id.AutoConnect = "off";
                     }
@@ -321,6 +324,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -332,8 +336,6 @@ namespace DorveVio
                     }));
                 }
             }
-            // Reached after any caught exception too, so the caller may get OK with
-            // strRdsConnectInfo still empty.
             return true;
         }
         #endregion

@@ -64,21 +64,21 @@ namespace DorveVio
 
         private void frmAddSpiceConnBtnOk_Click(object sender, EventArgs e)
         {
-            // Only an exactly empty field is rejected. Whitespace-only input passes this check and
-            // is trimmed to empty when saved, and the port is not checked as a number.
-            if (this.tbConnectName.Text == string.Empty)
+            // A field of only spaces counts as empty too, as it is trimmed when saved; the port is
+            // not checked as a number.
+            if (this.tbConnectName.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionTextInputConnectName"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (this.tbServerAddr.Text == string.Empty)
+            if (this.tbServerAddr.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionTextInputServerAddress"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (this.tbPort.Text == string.Empty)
+            if (this.tbPort.Text.Trim() == string.Empty)
             {
                 MessageBox.Show(res.GetString("frmAddConnectionText4"), res.GetString("frmAddConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -169,6 +169,7 @@ namespace DorveVio
                 while (!waitFrm.IsHandleCreated) { }
 
                 ThinClient tc = (ThinClient)this.Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => this.tbConnectName.Text.Trim().Equals(c.Name));
                 // Names are compared after trimming the input, with case-sensitive equality
                 // against the stored name.
                 foreach (ConnectionEntity ent in Factory.ConnectionEntityList)
@@ -183,8 +184,8 @@ namespace DorveVio
                     }
 
                     // Only one connection may auto-connect, so turning it on here turns it off on
-                    // every existing entry.
-                    if (this.frmAddSpiceConnCbAutoConn.Checked == true)
+                    // every existing entry, once no entry holds the name.
+                    if (this.frmAddSpiceConnCbAutoConn.Checked == true && !taken)
                     {
                         ent.AutoConnect = "off";
                     }
@@ -197,6 +198,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -276,7 +278,10 @@ namespace DorveVio
             {
                 ThinClient tc = (ThinClient)this.Tag;
                 List<ConnectionEntity> cs = Factory.ConnectionEntityList;
-                for (int i = 0; i < cs.Count; i++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = cs.FindIndex(c => string.Compare(c.ID, this.spice.ID) != 0 && c.Name.Equals(this.tbConnectName.Text.Trim()));
+                for (int i = Math.Max(taken, 0); i < cs.Count; i++)
                 {
                     // The edited entry is skipped by the duplicate-name check, so keeping its
                     // current name is allowed.
@@ -346,7 +351,7 @@ namespace DorveVio
                 // The updated list is saved before the device push starts.
                 Factory.updateConnectionEntityList(cs);
                 // Requires the owner to be a frmDeviceAttribute and Tag to be a ThinClient.
-                // Otherwise the cast throws, is logged, and the method still returns true.
+                // Otherwise the cast throws, is logged, and the method returns false.
                 frmDeviceAttribute frmOwner = (frmDeviceAttribute)this.Owner;
                 // Resource strings are read here, before the worker thread starts.
                 string frmAddConnectionText2 = res.GetString("frmAddConnectionText2");
@@ -363,6 +368,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             return true;
         }

@@ -112,13 +112,13 @@ namespace DorveVio
             // with OK afterwards.
             try
             {
-                if (tbConnectName.Text == string.Empty)
+                if (tbConnectName.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddoVirtConnectionTextInputConnectName"), res.GetString("frmAddoVirtConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
-                if (tbSite.Text == string.Empty)
+                if (tbSite.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(res.GetString("frmAddoVirtConnectionTextInputWebsite"), res.GetString("frmAddoVirtConnectionTextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -198,11 +198,12 @@ namespace DorveVio
                 // Tag must hold a CyvoVel.ThinClient, or this cast throws and the exception is
                 // logged.
                 CyvoVel.ThinClient tc = (CyvoVel.ThinClient)Tag;
+                bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
                 foreach (CyvoVel.ConnectionEntity item in Factory.ConnectionEntityList)
                 {
-                    // Any existing entry with the same name blocks the add, and the wait form is
-                    // closed before the message box is shown.
-                    if (tbConnectName.Text.Equals(item.Name))
+                    // Any existing entry with the same trimmed name blocks the add, and the wait form
+                    // is closed before the message box is shown.
+                    if (tbConnectName.Text.Trim().Equals(item.Name))
                     {
                         if (waitFrm.IsHandleCreated)
                         {
@@ -214,8 +215,8 @@ namespace DorveVio
                     else
                     {
                         // Only one connection should auto-connect, so choosing it here clears the
-                        // flag on the other entries.
-                        if (frmAddoVirtConnectionCbAutoConnect.Checked)
+                        // flag on the other entries, once no entry holds the name.
+                        if (frmAddoVirtConnectionCbAutoConnect.Checked && !taken)
                         {
                             item.AutoConnect = "off";
                         }
@@ -228,6 +229,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             finally
             {
@@ -294,16 +296,19 @@ namespace DorveVio
             {
                 CyvoVel.ThinClient tc = (CyvoVel.ThinClient)Tag;
                 List<CyvoVel.ConnectionEntity> connArr = Factory.ConnectionEntityList;
-                for (int index = 0; index < connArr.Count; index++)
+                // An entry of another ID that already holds the new name is found first, and the
+                // loop starts at it, so the edit is refused before any entry is changed.
+                int taken = connArr.FindIndex(c => String.Compare(c.ID, ovirtConn.ID) != 0 && c.Name.Equals(tbConnectName.Text.Trim()));
+                for (int index = Math.Max(taken, 0); index < connArr.Count; index++)
                 {
                     // The edited entry is matched by ID rather than by name, so it can be renamed.
                     // Every other entry is then checked for a clashing name.
                     if (String.Compare(connArr[index].ID, ovirtConn.ID) == 0)
                     {
                         connArr[index].Name = tbConnectName.Text.Trim();
-                        // Every "%" becomes "^" before unescaping, so no %XX sequence is left to
-                        // decode. For example, "a%20b" is stored as "a^20b".
-                        connArr[index].ServerAddress = Uri.UnescapeDataString(tbSite.Text.Trim().ToString().Replace("%", "^").ToString());
+                        // The box shows the address decoded, so it is escaped again and every "%"
+                        // stored as "^". For example, "a b" is stored as "a^20b".
+                        connArr[index].ServerAddress = Uri.EscapeUriString(tbSite.Text.Trim().ToString()).Replace("%", "^").ToString();
                         if (frmAddoVirtConnectionCbAutoConnect.Checked)
                         {
                             connArr[index].AutoConnect = "true";
@@ -375,6 +380,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 CyvoVel.Util.log(ex.ToString());
+                return false;
             }
             return true;
         }
