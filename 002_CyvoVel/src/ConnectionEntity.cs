@@ -1,5 +1,7 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace CyvoVel
@@ -284,10 +286,14 @@ namespace CyvoVel
             _serverAddress = jToken["serverAddress"].ToString();
             _port = jToken["port"].ToString();
             _sport = jToken["sport"].ToString();
-            // base64 '=' is sent as '+'
+            // base64 '=' is sent as '+': only the padding at the end is turned back, and a last
+            // '+' that does not encode back as padding is real base64
             try
             {
-                _passwd = System.Text.Encoding.Default.GetString(Convert.FromBase64String(jToken["password"].ToString().Replace("+", "=")));
+                string password = jToken["password"].ToString();
+                string padded = Regex.Replace(password, @"\+{1,2}$", m => new string('=', m.Length));
+                if (Convert.ToBase64String(Convert.FromBase64String(padded)).Replace("=", "+") != password) padded = password;
+                _passwd = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(padded));
             }
             catch (Exception ex)
             {
@@ -370,18 +376,19 @@ namespace CyvoVel
             _desktop = string.Empty;
         }
         /// <summary>
-        /// 字符串转换为Unicode编码的十六进制字符串输出
+        /// 字符串转换为UTF-8编码的十六进制字符串输出（ASCII字符每个一字节）
         /// </summary>
         /// <param name="character"></param>
         /// <returns></returns>
         public static string StringToHex(string character)
         {
             string hexString = "";
-            for (int i = 0; i < character.Length; i++)
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(character);
+            for (int i = 0; i < bytes.Length; i++)
             {
-                string eachString = Convert.ToString((System.Text.Encoding.Unicode.GetBytes(character.Substring(i, 1)))[0], 16);
+                string eachString = Convert.ToString(bytes[i], 16);
                 // Convert.ToString with base 16 drops leading zeros, so a byte such as 0x0A comes
-                // out as "a" and is padded to "0a" to keep two digits per character.
+                // out as "a" and is padded to "0a" to keep two digits per byte.
                 if (eachString.Length == 1)
                 {
                     eachString = "0" + eachString;
@@ -391,52 +398,61 @@ namespace CyvoVel
             return hexString;
         }
         /// <summary>
+        /// Escapes a value for a single-quoted JSON string, so a quote or backslash in it stays
+        /// part of the value.
+        /// </summary>
+        private static string Escape(string value)
+        {
+            string quoted = JsonConvert.ToString(value, '\'');
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+        /// <summary>
         /// Wraps the single connection in a "list" array. The name goes out hex-encoded and the
-        /// password as ASCII base64 with '=' replaced by '+', the reverse of what the JSON
+        /// password as UTF-8 base64 with '=' replaced by '+', the reverse of what the JSON
         /// constructor expects for the password. Keys and values use single quotes, which
-        /// Newtonsoft.Json accepts. Values are inserted with no escaping, so a quote in any field
-        /// breaks the output.
+        /// Newtonsoft.Json accepts. Values are escaped, so a quote or backslash in a field stays
+        /// in its value.
         /// </summary>
         public string GetConnection()
         {
             string connectinon =
- "{'list' : [{'id' : '" + _id
- + "','type' : '" + _type
+ "{'list' : [{'id' : '" + Escape(_id)
+ + "','type' : '" + Escape(_type)
  + "','name':'" + StringToHex(_name)
- + "','serverAddress':'" + _serverAddress
- + "','port':'" + _port
- + "','sport':'" + _sport
- + "','password':'" + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(_passwd)).Replace("=", "+")
- + "','selectCertificate':'" + _selCertificate
- + "','downloadUrl':'" + _downloadUrl
- + "','autoConnect':'" + _autoConnect
- + "','rememberMe':'" + _rememberMe
- + "','username':'" + _userName
- + "','disconnectRetry':'" + _disConnectRetry
- + "','redirectAudio':'" + _redirectAuto
- + "','useCompress':'" + _userCompress
- + "','domain':'" + _domain
- + "','isConnectStart':'" + _isConnectStart
- + "','appFullpath':'" + _appFullPath
- + "','workDir':'" + _workDir
+ + "','serverAddress':'" + Escape(_serverAddress)
+ + "','port':'" + Escape(_port)
+ + "','sport':'" + Escape(_sport)
+ + "','password':'" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(_passwd)).Replace("=", "+")
+ + "','selectCertificate':'" + Escape(_selCertificate)
+ + "','downloadUrl':'" + Escape(_downloadUrl)
+ + "','autoConnect':'" + Escape(_autoConnect)
+ + "','rememberMe':'" + Escape(_rememberMe)
+ + "','username':'" + Escape(_userName)
+ + "','disconnectRetry':'" + Escape(_disConnectRetry)
+ + "','redirectAudio':'" + Escape(_redirectAuto)
+ + "','useCompress':'" + Escape(_userCompress)
+ + "','domain':'" + Escape(_domain)
+ + "','isConnectStart':'" + Escape(_isConnectStart)
+ + "','appFullpath':'" + Escape(_appFullPath)
+ + "','workDir':'" + Escape(_workDir)
  //RDP 
- + "','colorDepth':'" + _colorDepath
- + "','desktopBackground':'" + _desktopBackground
- + "','fontSmooth':'" + _fontSmooth
- + "','desktopLayout':'" + _desktopLayout
- + "','visualStyle':'" + _visualStyle
- + "','persistBitmap':'" + _persistBitmap
- + "','rdpPort':'" + _rdpPort
- + "','dragShowContent':'" + _dragShowContent
- + "','widgetAnimate':'" + _widgetAnimate
- + "','useRemoteFX':'" + _useRemoteFX
- + "','localStorage':'" + _localStorage
- + "','useNLA':'" + _useNLA
- + "','useCustomRDPPort':'" + _useCustomRDPPort
- + "','useSport':'" + _useSport
- + "','useRedirect':'" + _useRedirect
- + "','disableAll':'" + _disableAll
- + "','desktop':'" + _desktop
+ + "','colorDepth':'" + Escape(_colorDepath)
+ + "','desktopBackground':'" + Escape(_desktopBackground)
+ + "','fontSmooth':'" + Escape(_fontSmooth)
+ + "','desktopLayout':'" + Escape(_desktopLayout)
+ + "','visualStyle':'" + Escape(_visualStyle)
+ + "','persistBitmap':'" + Escape(_persistBitmap)
+ + "','rdpPort':'" + Escape(_rdpPort)
+ + "','dragShowContent':'" + Escape(_dragShowContent)
+ + "','widgetAnimate':'" + Escape(_widgetAnimate)
+ + "','useRemoteFX':'" + Escape(_useRemoteFX)
+ + "','localStorage':'" + Escape(_localStorage)
+ + "','useNLA':'" + Escape(_useNLA)
+ + "','useCustomRDPPort':'" + Escape(_useCustomRDPPort)
+ + "','useSport':'" + Escape(_useSport)
+ + "','useRedirect':'" + Escape(_useRedirect)
+ + "','disableAll':'" + Escape(_disableAll)
+ + "','desktop':'" + Escape(_desktop)
  //RDP END
  + "'}]}"; ;
             return connectinon;
@@ -450,43 +466,43 @@ namespace CyvoVel
         public string SetConnection()
         {
             string connectinon =
- "{'id' : '" + _id
- + "','type' : '" + _type
- + "','name':'" + _name
- + "','serverAddress':'" + _serverAddress
- + "','port':'" + _port
- + "','sport':'" + _sport
- + "','password':'" + _passwd
- + "','selectCertificate':'" + _selCertificate
- + "','downloadUrl':'" + _downloadUrl
- + "','autoConnect':'" + _autoConnect
- + "','rememberMe':'" + _rememberMe
- + "','username':'" + _userName
- + "','disconnectRetry':'" + _disConnectRetry
- + "','redirectAudio':'" + _redirectAuto
- + "','useCompress':'" + _userCompress
- + "','domain':'" + _domain
- + "','isConnectStart':'" + _isConnectStart
- + "','appFullpath':'" + _appFullPath
- + "','workDir':'" + _workDir
+ "{'id' : '" + Escape(_id)
+ + "','type' : '" + Escape(_type)
+ + "','name':'" + Escape(_name)
+ + "','serverAddress':'" + Escape(_serverAddress)
+ + "','port':'" + Escape(_port)
+ + "','sport':'" + Escape(_sport)
+ + "','password':'" + Escape(_passwd)
+ + "','selectCertificate':'" + Escape(_selCertificate)
+ + "','downloadUrl':'" + Escape(_downloadUrl)
+ + "','autoConnect':'" + Escape(_autoConnect)
+ + "','rememberMe':'" + Escape(_rememberMe)
+ + "','username':'" + Escape(_userName)
+ + "','disconnectRetry':'" + Escape(_disConnectRetry)
+ + "','redirectAudio':'" + Escape(_redirectAuto)
+ + "','useCompress':'" + Escape(_userCompress)
+ + "','domain':'" + Escape(_domain)
+ + "','isConnectStart':'" + Escape(_isConnectStart)
+ + "','appFullpath':'" + Escape(_appFullPath)
+ + "','workDir':'" + Escape(_workDir)
  //RDP 
- + "','colorDepth':'" + _colorDepath
- + "','desktopBackground':'" + _desktopBackground
- + "','fontSmooth':'" + _fontSmooth
- + "','desktopLayout':'" + _desktopLayout
- + "','visualStyle':'" + _visualStyle
- + "','persistBitmap':'" + _persistBitmap
- + "','rdpPort':'" + _rdpPort
- + "','dragShowContent':'" + _dragShowContent
- + "','widgetAnimate':'" + _widgetAnimate
- + "','useRemoteFX':'" + _useRemoteFX
- + "','localStorage':'" + _localStorage
- + "','useNLA':'" + _useNLA
- + "','useCustomRDPPort':'" + _useCustomRDPPort
- + "','useSport':'" + _useSport
- + "','useRedirect':'" + _useRedirect
- + "','disableAll':'" + _disableAll
- + "','desktop':'" + _desktop
+ + "','colorDepth':'" + Escape(_colorDepath)
+ + "','desktopBackground':'" + Escape(_desktopBackground)
+ + "','fontSmooth':'" + Escape(_fontSmooth)
+ + "','desktopLayout':'" + Escape(_desktopLayout)
+ + "','visualStyle':'" + Escape(_visualStyle)
+ + "','persistBitmap':'" + Escape(_persistBitmap)
+ + "','rdpPort':'" + Escape(_rdpPort)
+ + "','dragShowContent':'" + Escape(_dragShowContent)
+ + "','widgetAnimate':'" + Escape(_widgetAnimate)
+ + "','useRemoteFX':'" + Escape(_useRemoteFX)
+ + "','localStorage':'" + Escape(_localStorage)
+ + "','useNLA':'" + Escape(_useNLA)
+ + "','useCustomRDPPort':'" + Escape(_useCustomRDPPort)
+ + "','useSport':'" + Escape(_useSport)
+ + "','useRedirect':'" + Escape(_useRedirect)
+ + "','disableAll':'" + Escape(_disableAll)
+ + "','desktop':'" + Escape(_desktop)
  //RDP END
  + "'}";
             return connectinon;

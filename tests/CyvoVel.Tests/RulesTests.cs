@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using ICSharpCode.SharpZipLib.Tar;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace CyvoVel.Tests
@@ -108,6 +110,38 @@ namespace CyvoVel.Tests
             {
                 Environment.SetEnvironmentVariable("ProgramFiles", saved);
             }
+        }
+
+        private static ConnectionEntity ReadBack(ConnectionEntity entry)
+        {
+            return new ConnectionEntity(JObject.Parse(entry.GetConnection())["list"][0]);
+        }
+
+        [Fact]
+        public void PasswordsReadBackWhateverTheirBase64()
+        {
+            foreach (string password in new[] { "~~~~", "pw~", "密码" })
+            {
+                Assert.Equal(password, ReadBack(new ConnectionEntity { Password = password }).Password);
+            }
+        }
+
+        [Fact]
+        public void NonLatinNamesKeepAllTheirBytesInHex()
+        {
+            Assert.Equal("526f6f6d2041", ConnectionEntity.StringToHex("Room A"));
+            string hex = ConnectionEntity.StringToHex("教室 A");
+            byte[] bytes = Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
+            Assert.Equal("教室 A", Encoding.UTF8.GetString(bytes));
+        }
+
+        [Fact]
+        public void QuotesAndBackslashesStayInTheirFields()
+        {
+            var entry = new ConnectionEntity { Domain = "o'neil", UserName = "a\"b", AppFullPath = @"C:\Program Files\app.exe" };
+            ConnectionEntity read = ReadBack(entry);
+            Assert.Equal(new[] { "o'neil", "a\"b", @"C:\Program Files\app.exe" }, new[] { read.Domain, read.UserName, read.AppFullPath });
+            Assert.Equal("o'neil", JObject.Parse(entry.SetConnection())["domain"].ToString());
         }
 
         public void Dispose()
