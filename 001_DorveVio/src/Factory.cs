@@ -37,16 +37,16 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// StringToHex 的逆转换：每两位十六进制是一个字符的低字节
+        /// StringToHex 的逆转换：每两位十六进制是一个字节，字节按 UTF-8 解码
         /// </summary>
         private static string HexToName(string hex)
         {
-            StringBuilder name = new StringBuilder();
+            byte[] name = new byte[hex.Length / 2];
             for (int i = 0; i + 1 < hex.Length; i += 2)
             {
-                name.Append((char)Convert.ToByte(hex.Substring(i, 2), 16));
+                name[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
             }
-            return name.ToString();
+            return Encoding.UTF8.GetString(name);
         }
 
         public static void updateConnectionEntityList(List<ConnectionEntity> list)

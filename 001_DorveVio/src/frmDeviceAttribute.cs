@@ -346,9 +346,8 @@ namespace DorveVio
                 // Substring(i, 2) throws.
                 buff[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
-            // Encoding.Default is the machine's ANSI code page on .NET Framework. Names outside
-            // ASCII can therefore decode differently on machines with other locales.
-            return Encoding.Default.GetString(buff);
+            // StringToHex writes the UTF-8 bytes of the name.
+            return Encoding.UTF8.GetString(buff);
         }
 
         /// <summary>
