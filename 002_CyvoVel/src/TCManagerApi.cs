@@ -333,10 +333,11 @@ namespace CyvoVel
                         return false;
                     }
                 }
+                List<KeyValuePair<string, ThinClient>> clients = tcMgr.ToList();
                 Thread task = new Thread(() =>
                 {
                     //扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                    foreach (KeyValuePair<string, ThinClient> th in clients)
                     {
                         string tc = th.Key;
 
@@ -381,11 +382,13 @@ namespace CyvoVel
                 }
 
                 StopScanFlag = false;
+                // 扫描的是此刻列表的副本，扫描期间增加或重新初始化终端不影响遍历
+                List<KeyValuePair<string, ThinClient>> clients = tcMgr.ToList();
                 //开启线程异步扫描ipList中的TC
                 Thread scanThread = new Thread(() =>
                 {
                     //异步扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                    foreach (KeyValuePair<string, ThinClient> th in clients)
                     {
                         string tc = th.Key;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -44,6 +45,20 @@ namespace CyvoVel.Tests
                 Assert.False(string.IsNullOrEmpty(tc.Version));
                 Assert.Null(api.Manager()["127.0.0.3"].Addr);
             }
+        }
+
+        [Fact]
+        public void AnAddressAddedDuringARangeScanLetsTheScanEnd()
+        {
+            var api = new TCManagerApi();
+            Found(api);
+            api.ManagerInit(20, Enumerable.Range(20, 20).Select(i => "127.0.1." + i).ToArray());
+
+            Assert.True(api.ManagerScanThinClients());
+            api.ManagerScanThinClient("127.0.1.19");
+            WaitUntil(() => api.ManagerIsThreadEnd);
+
+            Assert.True(api.ManagerIsThreadEnd);
         }
 
         [Fact]
