@@ -10,9 +10,11 @@ namespace CyvoVel
     /// </summary>
     public class SocketTimeOut
     {
-        private static bool IsConnectionSuccessful = false;
-        private static Exception socketexception;
-        private static ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+        // Each TryConnect1 call has its own instance, so an overlapping call or a late callback
+        // of an earlier attempt cannot set another attempt's event or result.
+        private bool IsConnectionSuccessful = false;
+        private Exception socketexception;
+        private ManualResetEvent TimeoutObject = new ManualResetEvent(false);
         private static string _ip = string.Empty;
         private static int _port = 0;
 
@@ -24,25 +26,26 @@ namespace CyvoVel
         public static TcpClient TryConnect1(string serverip, int serverport, int timeoutMiliSecond)
         {
             TcpClient tcpclient = new TcpClient();
+            SocketTimeOut attempt = new SocketTimeOut(serverip, serverport);
 
             try
             {
 
-                TimeoutObject.Reset();
-                socketexception = null;
-                tcpclient.BeginConnect(serverip, serverport, new AsyncCallback(CallBackMethod), tcpclient);
+                attempt.TimeoutObject.Reset();
+                attempt.socketexception = null;
+                tcpclient.BeginConnect(serverip, serverport, new AsyncCallback(attempt.CallBackMethod), tcpclient);
 
                 // The callback sets this event in its finally block, so a failed connect also
                 // wakes the wait, and the error is rethrown from here.
-                if (TimeoutObject.WaitOne(timeoutMiliSecond, false))
+                if (attempt.TimeoutObject.WaitOne(timeoutMiliSecond, false))
                 {
-                    if (IsConnectionSuccessful)
+                    if (attempt.IsConnectionSuccessful)
                     {
                         return tcpclient;
                     }
                     else
                     {
-                        throw socketexception;
+                        throw attempt.socketexception;
                     }
                 }
                 else
@@ -54,6 +57,7 @@ namespace CyvoVel
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message);
+                tcpclient.Close();
                 // Every failure, whether a refused connection or an elapsed wait, reaches the
                 // caller as the same TimeoutException.
                 throw new TimeoutException("TimeOut Exception");
@@ -62,7 +66,7 @@ namespace CyvoVel
         protected static TcpClient connection;
         protected static bool connected;
         protected static Exception exception;
-        private static void CallBackMethod(IAsyncResult asyncresult)
+        private void CallBackMethod(IAsyncResult asyncresult)
         {
             try
             {

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -35,6 +37,41 @@ namespace CyvoVel.Tests
             finally
             {
                 silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void OverlappingConnectsEachGetTheirOwnResult()
+        {
+            var open = new TcpListener(IPAddress.Loopback, 0);
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            open.Start();
+            closed.Start();
+            int openPort = ((IPEndPoint)open.LocalEndpoint).Port, closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            try
+            {
+                int wrong = 0;
+                Thread[] calls = Enumerable.Range(0, 40).Select(i => new Thread(() =>
+                {
+                    bool toOpen = i % 2 == 0;
+                    try
+                    {
+                        if (SocketTimeOut.TryConnect1("127.0.0.1", toOpen ? openPort : closedPort, 2000).Connected != toOpen) Interlocked.Increment(ref wrong);
+                    }
+                    catch (TimeoutException)
+                    {
+                        if (toOpen) Interlocked.Increment(ref wrong);
+                    }
+                })).ToArray();
+                foreach (Thread call in calls) call.Start();
+                foreach (Thread call in calls) call.Join();
+
+                Assert.Equal(0, wrong);
+            }
+            finally
+            {
+                open.Stop();
             }
         }
     }
