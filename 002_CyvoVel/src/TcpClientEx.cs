@@ -17,7 +17,10 @@ namespace CyvoVel
             {
                 IAsyncResult ar = client.BeginConnect(hostname, port, null, null);
                 if (!ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(timeout)))
+                {
+                    client.Close();
                     return null;
+                }
 
                 client.EndConnect(ar);
 
@@ -29,6 +32,7 @@ namespace CyvoVel
             catch (Exception e) 
             {
                 Util.log(e.ToString());
+                client.Close();
             }
             return null;
         }
