@@ -28,6 +28,7 @@ namespace CyvoVel
             // relative names, and restored in finally. Other threads see the change while this
             // runs.
             string cur=Environment.CurrentDirectory;
+            FileStream zipFile = null;
             try
             {
                 // Zipedfiledname must be an absolute path starting with a drive letter or a
@@ -35,7 +36,6 @@ namespace CyvoVel
                 Regex r = new Regex(@"^(([a-zA-Z]:)|(\\{2}\w+)\$?)(\\(\w[\w   ]*.*))");
                 if (!r.Match(Zipedfiledname).Success)
                 {
-                    File.Delete(Zipedfiledname);
                     return "压缩文件的路径有误!";
                 }
                 Environment.CurrentDirectory = strBasePath;
@@ -44,7 +44,8 @@ namespace CyvoVel
                 for (int i = 0; i < filenames.Length; i++)
                     filenames[i] = filenames[i].Remove(0, 2);
 
-                ZipOutputStream s = new ZipOutputStream(File.Open(Zipedfiledname, FileMode.OpenOrCreate));
+                zipFile = File.Open(Zipedfiledname, FileMode.Create);
+                ZipOutputStream s = new ZipOutputStream(zipFile);
 
                 if (password != null && password.Length > 0)
                 {
@@ -85,9 +86,13 @@ namespace CyvoVel
             }
             catch (Exception err)
             {
-                // On any error the partial archive is deleted and the exception message is
-                // returned.
-                File.Delete(Zipedfiledname);
+                // On an error after the archive was opened, the partial archive is closed and
+                // deleted. The exception message is returned.
+                if (zipFile != null)
+                {
+                    zipFile.Close();
+                    File.Delete(Zipedfiledname);
+                }
                 return err.Message.ToString();
             }
             finally
@@ -106,6 +111,7 @@ namespace CyvoVel
             }
 
             ZipInputStream s = null;
+            FileStream streamWriter = null;
             // An existing UnZipDir is cleared first. Only its top-level files are deleted, and the
             // non-recursive Directory.Delete throws if subfolders remain. That exception occurs
             // before the try and reaches the caller.
@@ -153,7 +159,7 @@ namespace CyvoVel
                     if (FileName != String.Empty)
                     {
 
-                        FileStream streamWriter = File.Create(_Dir + "\\" + FileName);
+                        streamWriter = File.Create(_Dir + "\\" + FileName);
 
                         int size = 2048;
                         byte[] data = new byte[size];
@@ -184,6 +190,7 @@ namespace CyvoVel
             finally
             {
                 s.Close();
+                if (streamWriter != null) streamWriter.Close();
             }
         }
 
@@ -196,14 +203,15 @@ namespace CyvoVel
         /// <param name="strBasePath">文件夹所在目录</param>
         /// <param name="strSourceFolderName">待压缩的文件夹名</param>
         /// <param name="strDestFileName">目标文件名（.tar.gz）</param>
-        /// <returns>参数无效返回false，否则返回true</returns>
+        /// <returns>参数无效或打包失败返回false，否则返回true</returns>
         public static bool PackTarGzArchive(string strBasePath, string strSourceFolderName, string strDestFileName)
         {
            string cur= Environment.CurrentDirectory;
+            Stream outStream = null;
             try
             {
-                // Returns false only for invalid arguments. Failures after this point are traced
-                // and still return true.
+                // Returns false for invalid arguments. Failures after this point are traced, the
+                // output is closed and false is returned.
                 if (string.IsNullOrEmpty(strBasePath) || string.IsNullOrEmpty(strSourceFolderName) || !Directory.Exists(strBasePath) || !Directory.Exists(Path.Combine(strBasePath, strSourceFolderName)))
                 {
                     return false;
@@ -211,7 +219,7 @@ namespace CyvoVel
                 Environment.CurrentDirectory = strBasePath;
                 string fileName = Path.Combine(strBasePath, strSourceFolderName);
 
-                Stream outStream = new FileStream(strDestFileName, FileMode.OpenOrCreate);
+                outStream = new FileStream(strDestFileName, FileMode.Create);
                 Stream gzoStream = new GZipOutputStream(outStream);
                 TarArchive tarDest = TarArchive.CreateOutputTarArchive(gzoStream, TarBuffer.DefaultBlockFactor);
 
@@ -227,6 +235,8 @@ namespace CyvoVel
             catch (Exception exc)
             {
                 System.Diagnostics.Trace.WriteLine(exc.Message);
+                if (outStream != null) outStream.Close();
+                return false;
             }
             finally
             {
@@ -248,15 +258,21 @@ namespace CyvoVel
             // No exception handling: a missing or corrupt archive throws to the caller. Otherwise
             // the method always returns true.
             FileStream fsSource = File.OpenRead(strArchiveName);
-            Stream gzInStream = new GZipInputStream(fsSource);
+            try
+            {
+                Stream gzInStream = new GZipInputStream(fsSource);
 
-            TarArchive tarIn = TarArchive.CreateInputTarArchive(gzInStream);
+                TarArchive tarIn = TarArchive.CreateInputTarArchive(gzInStream);
 
-            tarIn.ExtractContents(strDestFolder);
-            tarIn.Close();
+                tarIn.ExtractContents(strDestFolder);
+                tarIn.Close();
 
-            gzInStream.Close();
-            fsSource.Close();
+                gzInStream.Close();
+            }
+            finally
+            {
+                fsSource.Close();
+            }
 
             return true;
         }
@@ -278,7 +294,7 @@ namespace CyvoVel
             string fileName = Path.Combine(strBasePath, strSourceFolderName);
 
             // The archive is written as <folder>.tar beside the folder in strBasePath.
-            Stream outStream = new FileStream(Path.Combine(strBasePath, strSourceFolderName + ".tar"), FileMode.OpenOrCreate);
+            Stream outStream = new FileStream(Path.Combine(strBasePath, strSourceFolderName + ".tar"), FileMode.Create);
             TarArchive tarDest = TarArchive.CreateOutputTarArchive(outStream, TarBuffer.DefaultBlockFactor);
 
             TarEntry tarEntry = TarEntry.CreateEntryFromFile(fileName);
@@ -293,6 +309,7 @@ namespace CyvoVel
         public static bool UnPackTarArchive(string strFilePath, string strUnpackDir)
         {
             // Returns false when the archive is missing or any step throws.
+            FileStream fs = null, streamWriter = null;
             try
             {
 
@@ -310,7 +327,7 @@ namespace CyvoVel
                     Directory.CreateDirectory(strUnpackDir);
                 }
 
-                var fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 var tis = new TarInputStream(fs);
                 TarEntry tarEntry;
@@ -334,7 +351,7 @@ namespace CyvoVel
                     if (fileName != String.Empty)
                     {
 
-                        FileStream streamWriter = File.Create(strUnpackDir + tarEntry.Name);
+                        streamWriter = File.Create(strUnpackDir + tarEntry.Name);
 
                         int size = 2048;
                         byte[] data = new byte[2048];
@@ -362,6 +379,8 @@ namespace CyvoVel
             }
             catch (Exception ex)
             {
+                if (streamWriter != null) streamWriter.Close();
+                if (fs != null) fs.Close();
                 return false;
             }
         }

@@ -38,6 +38,17 @@ namespace CyvoVel.Tests
         }
 
         [Fact]
+        public void TarGzReplacesALargerOldFileAndAFailedPackIsReported()
+        {
+            string tarGz = Path.Combine(folder, "out.tar.gz");
+            File.WriteAllBytes(tarGz, new byte[100000]);
+
+            Assert.True(ICSharpZipCodeImpl.PackTarGzArchive(folder, "src", tarGz));
+            Assert.True(new FileInfo(tarGz).Length < 100000);
+            Assert.False(ICSharpZipCodeImpl.PackTarGzArchive(folder, "src", Path.Combine(folder, "none", "out.tar.gz")));
+        }
+
+        [Fact]
         public void TarEntriesOutsideTheFolderAreSkipped()
         {
             string tar = Path.Combine(folder, "evil.tar");
