@@ -30,11 +30,9 @@ namespace CyvoVel
                 {
                     string serviceName = managementObject["ServiceName"] as string;
                     bool ipEnabled = Convert.ToBoolean(managementObject["ipEnabled"]);
-                    //必须是以太网卡，过虑拨号和专线，
-                    if (ipEnabled == true)
+                    //必须是以太网卡，过虑拨号和专线，没有服务名的网卡跳过
+                    if (ipEnabled == true && serviceName != null)
                     {
-                        // A null ServiceName throws here. The catch logs it and the method returns
-                        // whatever localIP holds at that point.
                         if (!serviceName.ToLower().Contains("vmnetadapter") && !serviceName.ToLower().Contains("ppoe") && !serviceName.ToLower().Contains("bthpan")
                             && !serviceName.ToLower().Contains("tapvpn") && !serviceName.ToLower().Contains("ndisip") && !serviceName.ToLower().Contains("sinforvnic"))
                         {
@@ -92,14 +90,14 @@ namespace CyvoVel
             try
             {
                 // Each pass asks every matching process to close its main window and kills those
-                // where that request fails, then rechecks after 100 ms. The method does not return
-                // while any process with this name remains.
+                // where that request fails or that have not exited a second later, then rechecks
+                // after 100 ms. The method does not return while any process with this name remains.
                 while (Process.GetProcessesByName(processName).Count() > 0)
                 {
                     {
                         foreach (Process tempProcess in Process.GetProcessesByName(processName))
                         {
-                            if (!tempProcess.CloseMainWindow())
+                            if (!tempProcess.CloseMainWindow() || !tempProcess.WaitForExit(1000))
                                 tempProcess.Kill();
                         }
                     }
