@@ -97,7 +97,7 @@ namespace CyvoVel
                     }
                     else
                     {
-                        root = key.GetValue("Root").ToString();
+                        root = Convert.ToString(key.GetValue("Root"));
                         key.SetValue("Root", Path.GetDirectoryName(workDir), Microsoft.Win32.RegistryValueKind.String);
                         key.SetValue("CodePage", 65001, Microsoft.Win32.RegistryValueKind.DWord);
                     }
@@ -121,6 +121,7 @@ namespace CyvoVel
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                return false;
             }
 
             return true;
@@ -148,6 +149,8 @@ namespace CyvoVel
         /// <returns></returns>
         private string UnpackUpdatePackage(string package)
         {
+            StreamWriter streamWriter = null;
+            StreamReader streamReader = null;
             try
             {
                 // 创建安装包
@@ -158,8 +161,7 @@ namespace CyvoVel
                 }
                 Directory.CreateDirectory(jyupdatePath);
 
-                StreamWriter streamWriter;
-                StreamReader streamReader = new StreamReader(package);
+                streamReader = new StreamReader(package);
                 string md5 = "";
                 string shText = "";
                 char[] firText = new char[1024];
@@ -220,6 +222,8 @@ namespace CyvoVel
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                if (streamWriter != null) streamWriter.Close();
+                if (streamReader != null) streamReader.Close();
             }
 
             return string.Empty;
@@ -238,7 +242,7 @@ namespace CyvoVel
 
                 foreach (string tc in collection)
                 {
-                    tcMgr.Add(tc, new ThinClient(tc, 5680));
+                    tcMgr[tc] = new ThinClient(tc, 5680);
                 }
             }
             catch (Exception ex)
@@ -257,7 +261,7 @@ namespace CyvoVel
 
                 foreach (string tc in collection)
                 {
-                    tcMgr.Add(tc, new ThinClient(tc, 5680));
+                    tcMgr[tc] = new ThinClient(tc, 5680);
                 }
             }
             catch (Exception ex)
@@ -310,6 +314,7 @@ namespace CyvoVel
                     }
                 });
                 task.Start();
+                success = true;
 
 
             }
