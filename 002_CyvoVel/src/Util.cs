@@ -160,7 +160,10 @@ namespace CyvoVel
                 if (rootPath != null && rootPath.Length > 0 && property != null && property.Length > 0)
                 {
                     //get registry Key instance
-                    existFlag = Registry.LocalMachine.OpenSubKey(rootPath).GetValue(property) != null;
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(rootPath))
+                    {
+                        existFlag = key.GetValue(property) != null;
+                    }
                 }
             }
             catch (Exception e)
@@ -183,7 +186,10 @@ namespace CyvoVel
                 if (rootPath != null && rootPath.Length > 0 && property != null && property.Length > 0)
                 {
                     //get registry Key instance
-                    propertyValue = Registry.LocalMachine.OpenSubKey(rootPath).GetValue(property);
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(rootPath))
+                    {
+                        propertyValue = key.GetValue(property);
+                    }
                 }
             }
             catch (Exception e)
@@ -203,7 +209,10 @@ namespace CyvoVel
                 if (rootPath != null && rootPath.Length > 0)
                 {
                     //get registry Key instance
-                    subkeys = Registry.LocalMachine.OpenSubKey(rootPath).GetSubKeyNames();
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(rootPath))
+                    {
+                        subkeys = key.GetSubKeyNames();
+                    }
                 }
             }
             catch (Exception e)
@@ -233,8 +242,8 @@ namespace CyvoVel
                         //set registry value
                         if (regKey != null)
                         {
-                            // A null value makes SetValue throw. The inner catch logs it and false
-                            // is returned.
+                            // A null value makes SetValue throw. The inner catch logs it, closes the
+                            // key and false is returned.
                             regKey.SetValue(property, value);
                             success = true;
                             // closing the registry
@@ -245,6 +254,7 @@ namespace CyvoVel
                     {
                         log(e.Message);
                         log(e.StackTrace);
+                        regKey.Close();
                     }
                 }
             }
@@ -283,6 +293,7 @@ namespace CyvoVel
                     {
                         log(e.Message);
                         log(e.StackTrace);
+                        regKey.Close();
                     }
                 }
             }
@@ -363,6 +374,7 @@ namespace CyvoVel
                     catch (Exception e)
                     {
                         log("Delete registry value " + rootPath + property + e.Message);
+                        regKey.Close();
                     }
                 }
             }
