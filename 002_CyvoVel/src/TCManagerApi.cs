@@ -97,7 +97,7 @@ namespace CyvoVel
                     }
                     else
                     {
-                        root = key.GetValue("Root").ToString();
+                        root = Convert.ToString(key.GetValue("Root"));
                         key.SetValue("Root", Path.GetDirectoryName(workDir), Microsoft.Win32.RegistryValueKind.String);
                         key.SetValue("CodePage", 65001, Microsoft.Win32.RegistryValueKind.DWord);
                     }
@@ -121,6 +121,7 @@ namespace CyvoVel
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                return false;
             }
 
             return true;
@@ -148,6 +149,8 @@ namespace CyvoVel
         /// <returns></returns>
         private string UnpackUpdatePackage(string package)
         {
+            StreamWriter streamWriter = null;
+            StreamReader streamReader = null;
             try
             {
                 // 创建安装包
@@ -158,8 +161,7 @@ namespace CyvoVel
                 }
                 Directory.CreateDirectory(jyupdatePath);
 
-                StreamWriter streamWriter;
-                StreamReader streamReader = new StreamReader(package);
+                streamReader = new StreamReader(package);
                 string md5 = "";
                 string shText = "";
                 char[] firText = new char[1024];
@@ -220,6 +222,8 @@ namespace CyvoVel
             catch (Exception ex)
             {
                 Util.log(ex.ToString());
+                if (streamWriter != null) streamWriter.Close();
+                if (streamReader != null) streamReader.Close();
             }
 
             return string.Empty;
@@ -238,7 +242,7 @@ namespace CyvoVel
 
                 foreach (string tc in collection)
                 {
-                    tcMgr.Add(tc, new ThinClient(tc, 5680));
+                    tcMgr[tc] = new ThinClient(tc, 5680);
                 }
             }
             catch (Exception ex)
@@ -257,7 +261,7 @@ namespace CyvoVel
 
                 foreach (string tc in collection)
                 {
-                    tcMgr.Add(tc, new ThinClient(tc, 5680));
+                    tcMgr[tc] = new ThinClient(tc, 5680);
                 }
             }
             catch (Exception ex)
@@ -310,6 +314,7 @@ namespace CyvoVel
                     }
                 });
                 task.Start();
+                success = true;
 
 
             }
@@ -333,10 +338,11 @@ namespace CyvoVel
                         return false;
                     }
                 }
+                List<KeyValuePair<string, ThinClient>> clients = tcMgr.ToList();
                 Thread task = new Thread(() =>
                 {
                     //扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                    foreach (KeyValuePair<string, ThinClient> th in clients)
                     {
                         string tc = th.Key;
 
@@ -381,11 +387,13 @@ namespace CyvoVel
                 }
 
                 StopScanFlag = false;
+                // 扫描的是此刻列表的副本，扫描期间增加或重新初始化终端不影响遍历
+                List<KeyValuePair<string, ThinClient>> clients = tcMgr.ToList();
                 //开启线程异步扫描ipList中的TC
                 Thread scanThread = new Thread(() =>
                 {
                     //异步扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                    foreach (KeyValuePair<string, ThinClient> th in clients)
                     {
                         string tc = th.Key;
 
