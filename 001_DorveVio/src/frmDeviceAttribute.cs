@@ -955,6 +955,7 @@ namespace DorveVio
             bool result = false;
             string strLoadTemplate = res.GetString("frmDATextLoadTemplate");//查询属性模板
             string strLoadTemplateOk = res.GetString("frmDATextLoadTemplateOk");//查询属性模板完成
+            string strLoadTemplateFail = res.GetString("frmDATextOperateFail");
             try
             {
                 if (ofdLoadTemplate.ShowDialog() == DialogResult.OK)
@@ -976,7 +977,7 @@ namespace DorveVio
                             {
                                 DisplayStatus(strLoadTemplate);
                                 // The file must hold a JSON array, or JArray.Parse throws and the
-                                // import is only logged.
+                                // import ends as failed.
                                 JArray jsonArray = JArray.Parse(File.ReadAllText(templatePath));
                                 tcMgr.ManagerSetConnections((ThinClient)Tag, jsonArray);
                                 Load2Listview();
@@ -985,6 +986,7 @@ namespace DorveVio
                             catch (Exception ex)
                             {
                                 Util.log(ex.ToString());
+                                DisplayStatus(strLoadTemplateFail);
                             }
                         }
                     }).Start();

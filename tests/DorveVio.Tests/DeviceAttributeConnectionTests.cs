@@ -160,6 +160,11 @@ namespace DorveVio.Tests
             Assert.True(ui.PumpUntil(() => Status == "Connection template imported."));
             Assert.Equal("E 1", List.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
             Assert.Equal(ConnectionEntity.StringToHex("E 1"), Connections().Single()["name"].ToString());
+            // a file that holds no list ends the import as failed
+            File.WriteAllText(file, "{}");
+            WithDialog(() => Click("frmDAbtnLoadTemplate"), d => ChooseFile(d, file));
+            Assert.True(ui.PumpUntil(() => Status == "Operation failed."));
+            Assert.Single(Connections());
             File.Delete(file);
         }
 
