@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build Security.sln -v q -nologo
-out=001_DorveVio/bin/Debug/net48
+out=DorveVio/bin/Debug/net48
 agent=stubs/ThinClientAgent/bin/Debug/net48/ThinClientAgent.exe
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT

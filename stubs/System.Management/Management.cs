@@ -1,5 +1,5 @@
 // Stand-in for the framework's System.Management (WMI), whose Mono version throws
-// NotImplementedException. Covers only what 001_DorveVio and 002_CyvoVel ask:
+// NotImplementedException. Covers only what DorveVio and CyvoVel ask:
 // Win32_NetworkAdapterConfiguration (ServiceName, IPEnabled, IPAddress, IPSubnet,
 // DefaultIPGateway) from this machine's interfaces, and Win32_OperatingSystem Caption.
 // Anything else gives an empty collection.

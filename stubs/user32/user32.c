@@ -1,5 +1,5 @@
 /* Stand-in for user32.dll under Mono on Linux (built as libuser32.so). Only what
-   001_DorveVio/src/MultiLanguage.cs calls: RegisterWindowMessage and SendNotifyMessage.
+   DorveVio/MultiLanguage.cs calls: RegisterWindowMessage and SendNotifyMessage.
    Mono binds the exact names (no A/W suffix) and, for CharSet.Auto on Linux, passes strings
    as UTF-8 char*. */
 #include <string.h>
