@@ -73,7 +73,7 @@ namespace CyvoVel
                     return false;
                 }
 
-                string code_page = string.Empty, root = string.Empty;
+                string root = string.Empty;
                 using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\FreeNFS", true))
                 {
                     if (key == null)
@@ -131,13 +131,13 @@ namespace CyvoVel
         {
             FileStream file = new FileStream(fileName, System.IO.FileMode.Open);
             System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            byte[] retVal = md5.ComputeHash(file);
+            byte[] hash = md5.ComputeHash(file);
             file.Close();
 
             StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < retVal.Length; i++)
+            for (int i = 0; i < hash.Length; i++)
             {
-                sb.Append(retVal[i].ToString("x2"));
+                sb.Append(hash[i].ToString("x2"));
             }
 
             return sb.ToString();
@@ -163,21 +163,21 @@ namespace CyvoVel
 
                 streamReader = new StreamReader(package);
                 string md5 = "";
-                string shText = "";
-                char[] firText = new char[1024];
-                char[] secText = new char[51200 * 4];
-                if (streamReader.Read(firText, 0, 1024) == 1024)
+                string script = "";
+                char[] md5Block = new char[1024];
+                char[] scriptBlock = new char[51200 * 4];
+                if (streamReader.Read(md5Block, 0, 1024) == 1024)
                 {
                     streamWriter = new StreamWriter(jyupdatePath + "jyupdate.md5");
-                    md5 = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(new string(firText).Trim('\0')));
+                    md5 = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(new string(md5Block).Trim('\0')));
                     streamWriter.Write(md5);
                     streamWriter.Close();
                     streamWriter.Dispose();
                 }
-                if (streamReader.Read(secText, 0, 51200 * 4) == 51200 * 4)
+                if (streamReader.Read(scriptBlock, 0, 51200 * 4) == 51200 * 4)
                 {
                     streamWriter = new StreamWriter(jyupdatePath + "jyupdate.sh");
-                    streamWriter.Write(System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(new string(secText).Trim('\0'))));
+                    streamWriter.Write(System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(new string(scriptBlock).Trim('\0'))));
                     streamWriter.Close();
                     streamWriter.Dispose();
                 }
@@ -185,9 +185,9 @@ namespace CyvoVel
                 streamReader.Dispose();
 
                 byte[] buffer = File.ReadAllBytes(package);
-                byte[] buffer2 = new byte[buffer.Length - (1024 + 51200 * 4)];
-                Array.Copy(buffer, (1024 + 51200 * 4), buffer2, 0, buffer.Length - (1024 + 51200 * 4));
-                File.WriteAllBytes(jyupdatePath + "jyupdate.tar.gz", buffer2);
+                byte[] archive = new byte[buffer.Length - (1024 + 51200 * 4)];
+                Array.Copy(buffer, (1024 + 51200 * 4), archive, 0, buffer.Length - (1024 + 51200 * 4));
+                File.WriteAllBytes(jyupdatePath + "jyupdate.tar.gz", archive);
 
                 if (!md5.Contains(GetMD5HashFromFile(jyupdatePath + "jyupdate.sh")) ||
                     !md5.Contains(GetMD5HashFromFile(jyupdatePath + "jyupdate.tar.gz")))
@@ -196,25 +196,25 @@ namespace CyvoVel
                 }
 
                 streamReader = new StreamReader(jyupdatePath + "jyupdate.sh");
-                shText = streamReader.ReadToEnd();
+                script = streamReader.ReadToEnd();
                 streamReader.Close();
                 streamReader.Dispose();
-                shText = shText.Replace("tar zxvf jyupdate.tar.gz -C ./", string.Empty).Replace("umount /tm/nfs", string.Empty).Replace("umount /tmp/nfs", string.Empty);
+                script = script.Replace("tar zxvf jyupdate.tar.gz -C ./", string.Empty).Replace("umount /tm/nfs", string.Empty).Replace("umount /tmp/nfs", string.Empty);
 
-                if (shText.Contains("~/logoupdate"))
+                if (script.Contains("~/logoupdate"))
                 {
-                    shText = shText.Replace("~/logoupdate", "/home/root/logoupdate");
-                    string sTpytLast = "/home/root/logoupdate";
-                    UIVertion = shText.Substring(shText.IndexOf(sTpytLast) - 16, 14);
+                    script = script.Replace("~/logoupdate", "/home/root/logoupdate");
+                    string marker = "/home/root/logoupdate";
+                    UIVertion = script.Substring(script.IndexOf(marker) - 16, 14);
                 }
-                else if (shText.Contains("~/lastupdate"))
+                else if (script.Contains("~/lastupdate"))
                 {
-                    shText = shText.Replace("~/lastupdate", "/home/root/lastupdate");
-                    string sTpytLast = "/home/root/lastupdate";
-                    FirmwareVersion = shText.Substring(shText.LastIndexOf(sTpytLast) - 16, 14);
+                    script = script.Replace("~/lastupdate", "/home/root/lastupdate");
+                    string marker = "/home/root/lastupdate";
+                    FirmwareVersion = script.Substring(script.LastIndexOf(marker) - 16, 14);
                 }
 
-                File.WriteAllText(jyupdatePath + "jyupdate.sh", shText);
+                File.WriteAllText(jyupdatePath + "jyupdate.sh", script);
                 ICSharpZipCodeImpl.UnPackTarGzArchive(jyupdatePath + "jyupdate.tar.gz", jyupdatePath);
 
                 return jyupdatePath;
@@ -275,45 +275,43 @@ namespace CyvoVel
         public bool ManagerScanThinClient(string tcIp)
         {
             bool success = false;
-            bool flag = false;
+            bool listed = false;
 
             try
             {
                 //扫描在ipList中的TC
-                string tc = tcIp;
-
-                foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                foreach (KeyValuePair<string, ThinClient> entry in tcMgr)
                 {
-                    if (tcMgr[th.Key].IP == tc)
+                    if (tcMgr[entry.Key].IP == tcIp)
                     {
-                        flag = true;
+                        listed = true;
                     }
                 }
 
-                if (!flag)
+                if (!listed)
                 {
                     tcMgr.Add(tcIp, new ThinClient(tcIp, 5680));
                 }
 
-                if (tcMgr[tc] != null && tcMgr[tc].Operating())
+                if (tcMgr[tcIp] != null && tcMgr[tcIp].Operating())
                 {
                     return false;
                 }
 
-                Thread task = new Thread(() =>
+                Thread scan = new Thread(() =>
                 {
-                    if (tcMgr[tc] != null)
+                    if (tcMgr[tcIp] != null)
                     {
-                        Logger("Scanning - " + tc);
+                        Logger("Scanning - " + tcIp);
 
-                        if (tcMgr[tc].IsAvailable())
+                        if (tcMgr[tcIp].IsAvailable())
                         {
-                            Logger(tc + " is available.");
-                            OnNewThinClient("oneTc", new EventArgs<object>(tcMgr[tc]));
+                            Logger(tcIp + " is available.");
+                            OnNewThinClient("oneTc", new EventArgs<object>(tcMgr[tcIp]));
                         }
                     }
                 });
-                task.Start();
+                scan.Start();
                 success = true;
 
 
@@ -331,20 +329,20 @@ namespace CyvoVel
         {
             try
             {
-                foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                foreach (KeyValuePair<string, ThinClient> entry in tcMgr)
                 {
-                    if (tcMgr[th.Key] != null && tcMgr[th.Key].Operating())
+                    if (tcMgr[entry.Key] != null && tcMgr[entry.Key].Operating())
                     {
                         return false;
                     }
                 }
                 List<KeyValuePair<string, ThinClient>> clients = tcMgr.ToList();
-                Thread task = new Thread(() =>
+                Thread scan = new Thread(() =>
                 {
                     //扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in clients)
+                    foreach (KeyValuePair<string, ThinClient> entry in clients)
                     {
-                        string tc = th.Key;
+                        string tc = entry.Key;
 
                         Thread work = new Thread(() =>
                         {
@@ -364,7 +362,7 @@ namespace CyvoVel
                     }
                 });
 
-                task.Start();
+                scan.Start();
             }
             catch (Exception ex)
             {
@@ -378,9 +376,9 @@ namespace CyvoVel
         {
             try
             {
-                foreach (KeyValuePair<string, ThinClient> th in tcMgr)
+                foreach (KeyValuePair<string, ThinClient> entry in tcMgr)
                 {
-                    if (tcMgr[th.Key] != null && tcMgr[th.Key].Operating())
+                    if (tcMgr[entry.Key] != null && tcMgr[entry.Key].Operating())
                     {
                         return false;
                     }
@@ -393,9 +391,9 @@ namespace CyvoVel
                 Thread scanThread = new Thread(() =>
                 {
                     //异步扫描在ipList中的TC
-                    foreach (KeyValuePair<string, ThinClient> th in clients)
+                    foreach (KeyValuePair<string, ThinClient> entry in clients)
                     {
-                        string tc = th.Key;
+                        string tc = entry.Key;
 
                         Thread work = new Thread(() =>
                         {
@@ -492,7 +490,7 @@ namespace CyvoVel
 
         public JArray ManagerGetConnections(ThinClient tc)
         {
-            JArray jObj = null;
+            JArray connections = null;
 
             try
             {
@@ -500,12 +498,12 @@ namespace CyvoVel
 
                 if (tcMgr[ip] != null && tcMgr[ip].Operating())
                 {
-                    return jObj;
+                    return connections;
                 }
 
                 if (tcMgr[ip] != null)
                 {
-                    jObj = tcMgr[ip].getConnections(true);
+                    connections = tcMgr[ip].getConnections(true);
                 }
             }
             catch (Exception ex)
@@ -513,7 +511,7 @@ namespace CyvoVel
                 Util.log(ex.ToString());
             }
 
-            return jObj;
+            return connections;
         }
 
         public bool ManagerAddConnection(ThinClient tc)
@@ -568,7 +566,7 @@ namespace CyvoVel
             return false;
         }
 
-        public bool ManagerSetConnections(ThinClient tc, JArray jObj)
+        public bool ManagerSetConnections(ThinClient tc, JArray connections)
         {
             try
             {
@@ -579,7 +577,7 @@ namespace CyvoVel
                     return false;
                 }
 
-                if (tcMgr[ip] != null && tcMgr[ip].setConnections(jObj))
+                if (tcMgr[ip] != null && tcMgr[ip].setConnections(connections))
                 {
                     Logger("Set " + ip + " connections done.");
                     return true;
