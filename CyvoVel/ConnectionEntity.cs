@@ -29,8 +29,8 @@ namespace CyvoVel
         private string _rememberMe = "off";
         private string _userName = string.Empty;
         private string _disConnectRetry = "off";
-        private string _redirectAuto = "off";
-        private string _userCompress = "off";
+        private string _redirectAudio = "off";
+        private string _useCompress = "off";
         private string _domain = string.Empty;
         private string _isConnectStart = "off";
         private string _appFullPath = string.Empty;
@@ -121,13 +121,13 @@ namespace CyvoVel
         }
         public string RedirectAudio
         {
-            get { return _redirectAuto; }
-            set { _redirectAuto = value; }
+            get { return _redirectAudio; }
+            set { _redirectAudio = value; }
         }
         public string UseCompress
         {
-            get { return _userCompress; }
-            set { _userCompress = value; }
+            get { return _useCompress; }
+            set { _useCompress = value; }
         }
         public string Domain
         {
@@ -306,8 +306,8 @@ namespace CyvoVel
             _rememberMe = jToken["rememberMe"].ToString();
             _userName = jToken["username"].ToString();
             _disConnectRetry = jToken["disconnectRetry"].ToString();
-            _redirectAuto = jToken["redirectAudio"].ToString();
-            _userCompress = jToken["useCompress"].ToString();
+            _redirectAudio = jToken["redirectAudio"].ToString();
+            _useCompress = jToken["useCompress"].ToString();
             _domain = jToken["domain"].ToString();
             _isConnectStart = jToken["isConnectStart"].ToString();
             _appFullPath = jToken["appFullpath"].ToString();
@@ -350,8 +350,8 @@ namespace CyvoVel
             _rememberMe = "off";
             _userName = string.Empty;
             _disConnectRetry = "off";
-            _redirectAuto = "off";
-            _userCompress = "off";
+            _redirectAudio = "off";
+            _useCompress = "off";
             _domain = string.Empty;
             _isConnectStart = "off";
             _appFullPath = string.Empty;
@@ -415,7 +415,7 @@ namespace CyvoVel
         /// </summary>
         public string GetConnection()
         {
-            string connectinon =
+            return
  "{'list' : [{'id' : '" + Escape(_id)
  + "','type' : '" + Escape(_type)
  + "','name':'" + StringToHex(_name)
@@ -429,8 +429,8 @@ namespace CyvoVel
  + "','rememberMe':'" + Escape(_rememberMe)
  + "','username':'" + Escape(_userName)
  + "','disconnectRetry':'" + Escape(_disConnectRetry)
- + "','redirectAudio':'" + Escape(_redirectAuto)
- + "','useCompress':'" + Escape(_userCompress)
+ + "','redirectAudio':'" + Escape(_redirectAudio)
+ + "','useCompress':'" + Escape(_useCompress)
  + "','domain':'" + Escape(_domain)
  + "','isConnectStart':'" + Escape(_isConnectStart)
  + "','appFullpath':'" + Escape(_appFullPath)
@@ -454,8 +454,7 @@ namespace CyvoVel
  + "','disableAll':'" + Escape(_disableAll)
  + "','desktop':'" + Escape(_desktop)
  //RDP END
- + "'}]}"; ;
-            return connectinon;
+ + "'}]}";
         }
         /// <summary>
         /// Same keys as GetConnection but a bare object with no "list" wrapper, and name and
@@ -465,7 +464,7 @@ namespace CyvoVel
         /// </summary>
         public string SetConnection()
         {
-            string connectinon =
+            return
  "{'id' : '" + Escape(_id)
  + "','type' : '" + Escape(_type)
  + "','name':'" + Escape(_name)
@@ -479,8 +478,8 @@ namespace CyvoVel
  + "','rememberMe':'" + Escape(_rememberMe)
  + "','username':'" + Escape(_userName)
  + "','disconnectRetry':'" + Escape(_disConnectRetry)
- + "','redirectAudio':'" + Escape(_redirectAuto)
- + "','useCompress':'" + Escape(_userCompress)
+ + "','redirectAudio':'" + Escape(_redirectAudio)
+ + "','useCompress':'" + Escape(_useCompress)
  + "','domain':'" + Escape(_domain)
  + "','isConnectStart':'" + Escape(_isConnectStart)
  + "','appFullpath':'" + Escape(_appFullPath)
@@ -505,7 +504,6 @@ namespace CyvoVel
  + "','desktop':'" + Escape(_desktop)
  //RDP END
  + "'}";
-            return connectinon;
         }
     }
 }
