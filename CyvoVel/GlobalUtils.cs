@@ -15,7 +15,7 @@ namespace CyvoVel
         public static string GetLocalIP()
         {
             //获得网卡IP
-            string localIP = string.Empty; ;
+            string localIP = string.Empty;
             string gateWay = string.Empty;
             string netMask = string.Empty;
             // Takes the first IP-enabled adapter whose service name contains none of the listed
@@ -36,22 +36,22 @@ namespace CyvoVel
                         if (!serviceName.ToLower().Contains("vmnetadapter") && !serviceName.ToLower().Contains("ppoe") && !serviceName.ToLower().Contains("bthpan")
                             && !serviceName.ToLower().Contains("tapvpn") && !serviceName.ToLower().Contains("ndisip") && !serviceName.ToLower().Contains("sinforvnic"))
                         {
-                            string[] ipAdress = managementObject["IPAddress"] as string[];
+                            string[] ipAddresses = managementObject["IPAddress"] as string[];
                             string[] gateWays = managementObject["DefaultIPGateway"] as string[];
-                            string[] subNetMask = managementObject["IPSubnet"] as string[];
-                            if (ipAdress != null && ipAdress.Length > 0)
+                            string[] subnetMasks = managementObject["IPSubnet"] as string[];
+                            if (ipAddresses != null && ipAddresses.Length > 0)
                             {
                                 // Only the first address, gateway and mask of the adapter are
                                 // used.
-                                localIP = (managementObject["IPAddress"] as string[])[0];
+                                localIP = ipAddresses[0];
 
                                 if (gateWays != null && gateWays.Length > 0)
                                 {
-                                    gateWay = (managementObject["DefaultIPGateway"] as string[])[0];
+                                    gateWay = gateWays[0];
                                 }
-                                if (subNetMask != null && subNetMask.Length > 0)
+                                if (subnetMasks != null && subnetMasks.Length > 0)
                                 {
-                                    netMask = (managementObject["IPSubnet"] as string[])[0];
+                                    netMask = subnetMasks[0];
                                     //判断是否满足规则，如果满足就退出循环
                                     if (IsTrueIP(localIP, gateWay, netMask))
                                     {
@@ -85,8 +85,6 @@ namespace CyvoVel
 
         public static void KillProcess(string processName)
         {
-            Process temp = new Process();
-
             try
             {
                 // Each pass asks every matching process to close its main window and kills those

@@ -20,9 +20,9 @@ namespace CyvoVel
         /// 文件压缩
         /// </summary>
         /// <param name="strBasePath">待压缩文件所在目录</param>
-        /// <param name="Zipedfiledname">文件压缩后的名称</param>
+        /// <param name="zipFileName">文件压缩后的名称</param>
         /// <param name="CompressionLevel">压缩质量和压缩速度的参数 0-9 9最高</param>
-        public static string PackZipArchive(string strBasePath, string folderToZip, string Zipedfiledname, int CompressionLevel, string password, string comment)
+        public static string PackZipArchive(string strBasePath, string folderToZip, string zipFileName, int CompressionLevel, string password, string comment)
         {
             // The current directory is process-wide. It is switched to strBasePath so entries get
             // relative names, and restored in finally. Other threads see the change while this
@@ -31,10 +31,10 @@ namespace CyvoVel
             FileStream zipFile = null;
             try
             {
-                // Zipedfiledname must be an absolute path starting with a drive letter or a
+                // zipFileName must be an absolute path starting with a drive letter or a
                 // \\server share, e.g. C:\out\a.zip. Otherwise a message is returned.
                 Regex r = new Regex(@"^(([a-zA-Z]:)|(\\{2}\w+)\$?)(\\(\w[\w   ]*.*))");
-                if (!r.Match(Zipedfiledname).Success)
+                if (!r.Match(zipFileName).Success)
                 {
                     return "压缩文件的路径有误!";
                 }
@@ -44,7 +44,7 @@ namespace CyvoVel
                 for (int i = 0; i < filenames.Length; i++)
                     filenames[i] = filenames[i].Remove(0, 2);
 
-                zipFile = File.Open(Zipedfiledname, FileMode.Create);
+                zipFile = File.Open(zipFileName, FileMode.Create);
                 ZipOutputStream s = new ZipOutputStream(zipFile);
 
                 if (password != null && password.Length > 0)
@@ -63,9 +63,9 @@ namespace CyvoVel
                 {
                     //打开压缩文件
                     FileStream fs = File.OpenRead(file);
-                    if (!r.Match(Zipedfiledname).Success)
+                    if (!r.Match(zipFileName).Success)
                     {
-                        File.Delete(Zipedfiledname);
+                        File.Delete(zipFileName);
                         return "压缩文件目标路径不存在!";
                     }
                     // Each file is read whole into memory before it is written as an entry.
@@ -91,9 +91,9 @@ namespace CyvoVel
                 if (zipFile != null)
                 {
                     zipFile.Close();
-                    File.Delete(Zipedfiledname);
+                    File.Delete(zipFileName);
                 }
-                return err.Message.ToString();
+                return err.Message;
             }
             finally
             {
@@ -147,7 +147,6 @@ namespace CyvoVel
                     // UnZipDir.
                     Dir = Dir.Replace(":", "$");
                     _Dir = _Dir + "\\" + Dir;
-                    Dir = (Dir == "" ? "" : Dir + "\\") + FileName;
                     // Entries that resolve outside UnZipDir, such as ..\x, are skipped.
                     if (!IsInsideFolder(UnZipDir, Path.Combine(_Dir, FileName)))
                     {
@@ -185,7 +184,7 @@ namespace CyvoVel
             }
             catch (Exception err)
             {
-                return err.Message.ToString();
+                return err.Message;
             }
             finally
             {

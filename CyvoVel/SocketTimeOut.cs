@@ -99,17 +99,17 @@ namespace CyvoVel
             WaitHandle handle = null;
             try
             {
-               IAsyncResult BeginConnect = client.BeginConnect(serverip, serverport, null, null);
-               handle = BeginConnect.AsyncWaitHandle;
+               IAsyncResult connectResult = client.BeginConnect(serverip, serverport, null, null);
+               handle = connectResult.AsyncWaitHandle;
                // On timeout the client is closed before the exception is thrown, and the catch
                // block below then logs it.
-               if (!BeginConnect.AsyncWaitHandle.WaitOne(milliSecondTime, false))
+               if (!connectResult.AsyncWaitHandle.WaitOne(milliSecondTime, false))
                {
                    client.Close();
                    throw new TimeoutException();
                }
                // EndConnect surfaces any refusal or error left by the completed connect attempt.
-               client.EndConnect(BeginConnect);
+               client.EndConnect(connectResult);
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace CyvoVel
     internal interface IThinClient
 	{
         /// <summary>
-        /// Address used to reach the client.
+        /// Name the client reports.
         /// </summary>
         string Addr {get;set;}
         bool CertificateIsMatching();

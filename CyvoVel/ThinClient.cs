@@ -793,9 +793,9 @@ namespace CyvoVel
             return getConnections(refresh) != null;
         }
 
-        public bool setConnections(JArray jObj)
+        public bool setConnections(JArray list)
         {
-            return Request(TCCommand.CONNECTIONS_SET, new JObject { ["list"] = jObj }) != null;
+            return Request(TCCommand.CONNECTIONS_SET, new JObject { ["list"] = list }) != null;
         }
 
         /// <summary>
@@ -815,9 +815,9 @@ namespace CyvoVel
             foreach (ConnectionEntity entity in list)
             {
                 JToken entry = JObject.Parse(entity.GetConnection())["list"][0];
-                foreach (JToken read in _connections)
+                foreach (JToken stored in _connections)
                 {
-                    if (read["id"].ToString() == entity.ID && read["name"].ToString() == entity.Name)
+                    if (stored["id"].ToString() == entity.ID && stored["name"].ToString() == entity.Name)
                     {
                         entry["name"] = entity.Name;
                     }
