@@ -144,7 +144,7 @@ namespace DorveVio
             this.lbUIReleaseTime = new System.Windows.Forms.Label();
             this.lbImgTime = new System.Windows.Forms.Label();
             this.lbWirelessMac = new System.Windows.Forms.Label();
-            this.lbWirelesMac = new System.Windows.Forms.Label();
+            this.lbWiredMac = new System.Windows.Forms.Label();
             this.lbCpuInfo = new System.Windows.Forms.Label();
             this.lbMemCap = new System.Windows.Forms.Label();
             this.lbHardCap = new System.Windows.Forms.Label();
@@ -336,7 +336,7 @@ namespace DorveVio
             resources.ApplyResources(this.frmDAbtnAddTemplate, "frmDAbtnAddTemplate");
             this.frmDAbtnAddTemplate.Name = "frmDAbtnAddTemplate";
             this.frmDAbtnAddTemplate.UseVisualStyleBackColor = false;
-            this.frmDAbtnAddTemplate.Click += new System.EventHandler(this.tbnAddTemplate_Click);
+            this.frmDAbtnAddTemplate.Click += new System.EventHandler(this.frmDAbtnAddTemplate_Click);
             // 
             // frmDABtnAddRdpConnect
             // 
@@ -752,7 +752,7 @@ namespace DorveVio
             resources.ApplyResources(this.frmDAbtnRefreshNetwork, "frmDAbtnRefreshNetwork");
             this.frmDAbtnRefreshNetwork.Name = "frmDAbtnRefreshNetwork";
             this.frmDAbtnRefreshNetwork.UseVisualStyleBackColor = true;
-            this.frmDAbtnRefreshNetwork.Click += new System.EventHandler(this.btnReflesh_Click);
+            this.frmDAbtnRefreshNetwork.Click += new System.EventHandler(this.frmDAbtnRefreshNetwork_Click);
             // 
             // tbDNS2
             // 
@@ -875,7 +875,7 @@ namespace DorveVio
             resources.ApplyResources(this.btWiFi, "btWiFi");
             this.btWiFi.Name = "btWiFi";
             this.btWiFi.UseVisualStyleBackColor = true;
-            this.btWiFi.Click += new System.EventHandler(this.button2_Click);
+            this.btWiFi.Click += new System.EventHandler(this.btWiFi_Click);
             // 
             // btRefreshWifi
             // 
@@ -1001,7 +1001,7 @@ namespace DorveVio
             this.frmDAgbSystemInfo.Controls.Add(this.lbUIReleaseTime);
             this.frmDAgbSystemInfo.Controls.Add(this.lbImgTime);
             this.frmDAgbSystemInfo.Controls.Add(this.lbWirelessMac);
-            this.frmDAgbSystemInfo.Controls.Add(this.lbWirelesMac);
+            this.frmDAgbSystemInfo.Controls.Add(this.lbWiredMac);
             this.frmDAgbSystemInfo.Controls.Add(this.lbCpuInfo);
             this.frmDAgbSystemInfo.Controls.Add(this.lbMemCap);
             this.frmDAgbSystemInfo.Controls.Add(this.lbHardCap);
@@ -1047,10 +1047,10 @@ namespace DorveVio
             resources.ApplyResources(this.lbWirelessMac, "lbWirelessMac");
             this.lbWirelessMac.Name = "lbWirelessMac";
             // 
-            // lbWirelesMac
+            // lbWiredMac
             // 
-            resources.ApplyResources(this.lbWirelesMac, "lbWirelesMac");
-            this.lbWirelesMac.Name = "lbWirelesMac";
+            resources.ApplyResources(this.lbWiredMac, "lbWiredMac");
+            this.lbWiredMac.Name = "lbWiredMac";
             // 
             // lbCpuInfo
             // 
@@ -1197,14 +1197,14 @@ namespace DorveVio
             resources.ApplyResources(this.frmDACbiTALCCer, "frmDACbiTALCCer");
             this.frmDACbiTALCCer.Name = "frmDACbiTALCCer";
             this.frmDACbiTALCCer.UseVisualStyleBackColor = true;
-            this.frmDACbiTALCCer.CheckedChanged += new System.EventHandler(this.frmDAcbIsuuedTeachingSoftwareCer_CheckedChanged);
+            this.frmDACbiTALCCer.CheckedChanged += new System.EventHandler(this.frmDACbiTALCCer_CheckedChanged);
             // 
             // frmDACbCitrixKey
             // 
             resources.ApplyResources(this.frmDACbCitrixKey, "frmDACbCitrixKey");
             this.frmDACbCitrixKey.Name = "frmDACbCitrixKey";
             this.frmDACbCitrixKey.UseVisualStyleBackColor = true;
-            this.frmDACbCitrixKey.CheckedChanged += new System.EventHandler(this.frmDAcbIssuedCitrixCer_CheckedChanged);
+            this.frmDACbCitrixKey.CheckedChanged += new System.EventHandler(this.frmDACbCitrixKey_CheckedChanged);
             // 
             // frmDAbtnScreenshot
             // 
@@ -1522,7 +1522,7 @@ namespace DorveVio
         private System.Windows.Forms.Label lbOsInfo;
         private System.Windows.Forms.Label lbImgTime;
         private System.Windows.Forms.Label lbWirelessMac;
-        private System.Windows.Forms.Label lbWirelesMac;
+        private System.Windows.Forms.Label lbWiredMac;
         private System.Windows.Forms.Label lbCpuInfo;
         private System.Windows.Forms.Label lbMemCap;
         private System.Windows.Forms.Label lbHardCap;

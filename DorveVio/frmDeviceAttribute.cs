@@ -412,7 +412,7 @@ namespace DorveVio
                         this.frmDAdgvConnectInfo.Rows.Add((No++).ToString(),
                                 conn[i].Name,
                                 ConnectType,
-                                Uri.UnescapeDataString(conn[i].ServerAddress.ToString().Replace('^', '%')),
+                                Uri.UnescapeDataString(conn[i].ServerAddress.Replace('^', '%')),
                                 AutoConnectType,
                                 res.GetString("frmDAdgvConnectInfoColumn6"),
                                 res.GetString("frmDAdgvConnectInfoColumn7"));
@@ -546,7 +546,7 @@ namespace DorveVio
             // language back with the same indexes.
             string[] strLanguage = { "en_US", "ko_KR", "zh_CN" };
 
-            if (tcMgr.ManagerLanguage((ThinClient)Tag, strLanguage[cbLanguageList.SelectedIndex]))
+            if (tcMgr.ManagerLanguage(tc, strLanguage[cbLanguageList.SelectedIndex]))
             {
                 MessageBox.Show(tc.Addr + res.GetString("frmDATextLanguage") + cbLanguageList.SelectedItem.ToString(),
                     res.GetString("frmDATextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -728,7 +728,7 @@ namespace DorveVio
             {
                 ThinClient tc = (ThinClient)Tag;
 
-                Thread networrkSettingInit = new Thread(delegate()
+                Thread networkSettingInit = new Thread(delegate()
                 {
                     if (!tcMgr.ManagerGetNetworkConfig(tc))
                     {
@@ -756,7 +756,7 @@ namespace DorveVio
                         });
                     }
                 });
-                networrkSettingInit.Start();
+                networkSettingInit.Start();
             }
             catch (Exception e)
             {
@@ -838,7 +838,7 @@ namespace DorveVio
                 lbHardCap.Text = tc.HardCap;   // 硬盘容量
                 lbMemCap.Text = tc.MemCap; // 内存容量
                 lbCpuInfo.Text = tc.CpuInfo;   // CPU型号
-                lbWirelesMac.Text = tc.WiredMac; // 有线MAC
+                lbWiredMac.Text = tc.WiredMac; // 有线MAC
                 lbWirelessMac.Text = tc.WirelessMac; //无线MAC
                 lbImgTime.Text = tc.Version; //镜像版本
                 lbUIReleaseTime.Text = tc.UiVersion; //界面版本
@@ -924,7 +924,7 @@ namespace DorveVio
             }
         }
 
-        private void btnReflesh_Click(object sender, EventArgs e)
+        private void frmDAbtnRefreshNetwork_Click(object sender, EventArgs e)
         {
             NetworkSetting_Init();
         }
@@ -1012,7 +1012,7 @@ namespace DorveVio
                 sfdSaveTemplate.FileName = ((ThinClient)Tag).Addr + ".data";
                 if (sfdSaveTemplate.ShowDialog() == DialogResult.OK)
                 {
-                    SelectedPath = this.sfdSaveTemplate.FileName.ToString();
+                    SelectedPath = this.sfdSaveTemplate.FileName;
                 }
                 // A cancelled dialog leaves the path empty and shows the save-failed status.
                 if (SelectedPath != string.Empty)
@@ -1139,13 +1139,13 @@ namespace DorveVio
             {
                 if (frmDAcbPassword.Checked)
                 {
-                    result &= tcMgr.ManagerPassword((ThinClient)Tag, tbPassword.Text);
+                    result &= tcMgr.ManagerPassword(tc, tbPassword.Text);
                 }
                 if (frmDAcbUsbOperater.Checked)
                 {
                     // Index 0 means "Enable" and every other index "Disable", the same mapping
                     // DisplayUsbStatus uses when it reads the device.
-                    result &= tcMgr.ManagerUSBOperate((ThinClient)Tag, cbUsbOperaterList.SelectedIndex == 0 ? "Enable" : "Disable");
+                    result &= tcMgr.ManagerUSBOperate(tc, cbUsbOperaterList.SelectedIndex == 0 ? "Enable" : "Disable");
                 }
                 if (frmDACbCitrixKey.Checked)
                 {
@@ -1189,7 +1189,7 @@ namespace DorveVio
                     // The update is prepared from the local file path, not the device; the update
                     // is sent only when preparation succeeded.
                     result &= tcMgr.ManagerPrepareUpdate(tbSystemUpdate.Text)
-                        && tcMgr.ManagerSystemUpdate((ThinClient)Tag);
+                        && tcMgr.ManagerSystemUpdate(tc);
                 }
             }
             catch (Exception e)
@@ -1227,7 +1227,7 @@ namespace DorveVio
         /// <summary>
         /// 增加连接(桌面池模版)
         /// </summary>
-        private void tbnAddTemplate_Click(object sender, EventArgs e)
+        private void frmDAbtnAddTemplate_Click(object sender, EventArgs e)
         {
             ThinClient tc = (ThinClient)this.Tag;
             try
@@ -1275,7 +1275,6 @@ namespace DorveVio
                 {
                     System.IO.File.Create(strPath).Dispose();
                 }
-                JArray JarrayValue = new JArray();
                 new Thread(delegate()
                 {
                     this.DisplayStatus(strSaveConnection);
@@ -1401,11 +1400,11 @@ namespace DorveVio
         {
             try
             {
-                frmAddVMwareConnection strVMwareConnection = new frmAddVMwareConnection();
-                strVMwareConnection.Tag = Tag;
-                if (strVMwareConnection.ShowDialog() == DialogResult.OK)
+                frmAddVMwareConnection addVMwareConnection = new frmAddVMwareConnection();
+                addVMwareConnection.Tag = Tag;
+                if (addVMwareConnection.ShowDialog() == DialogResult.OK)
                 {
-                    AddNewConnections(strVMwareConnection.strVMwareConnectInfo);
+                    AddNewConnections(addVMwareConnection.strVMwareConnectInfo);
                 }
             }
             catch (Exception ex)
@@ -1469,11 +1468,11 @@ namespace DorveVio
         {
             try
             {
-                frmAddRDSConnection strRDSConnectInfo = new frmAddRDSConnection();
-                strRDSConnectInfo.Tag = Tag;
-                if (strRDSConnectInfo.ShowDialog() == DialogResult.OK)
+                frmAddRDSConnection addRDSConnection = new frmAddRDSConnection();
+                addRDSConnection.Tag = Tag;
+                if (addRDSConnection.ShowDialog() == DialogResult.OK)
                 {
-                    AddNewConnections(strRDSConnectInfo.strRdsConnectInfo);
+                    AddNewConnections(addRDSConnection.strRdsConnectInfo);
                 }
             }
             catch (Exception ex)
@@ -1578,46 +1577,46 @@ namespace DorveVio
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("rdp"))
                     {
-                        frmAddRDPTemplate tstrRdp = new frmAddRDPTemplate((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        tstrRdp.Tag = tc;
-                        tstrRdp.Owner = this;
-                        tstrRdp.ShowDialog();
+                        frmAddRDPTemplate rdpTemplate = new frmAddRDPTemplate((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        rdpTemplate.Tag = tc;
+                        rdpTemplate.Owner = this;
+                        rdpTemplate.ShowDialog();
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("vmwareView"))
                     {
-                        frmAddVMwareConnection strVMwareView = new frmAddVMwareConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        strVMwareView.Tag = tc;
-                        strVMwareView.Owner = this;
-                        strVMwareView.ShowDialog();
+                        frmAddVMwareConnection vmwareConnection = new frmAddVMwareConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        vmwareConnection.Tag = tc;
+                        vmwareConnection.Owner = this;
+                        vmwareConnection.ShowDialog();
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("ovirt") ||
                         frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("DRAVALIX"))
                     {
-                        frmAddoVirtConnection stroVirt = new frmAddoVirtConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        stroVirt.Tag = tc;
-                        stroVirt.Owner = this;
-                        stroVirt.ShowDialog();
+                        frmAddoVirtConnection ovirtConnection = new frmAddoVirtConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        ovirtConnection.Tag = tc;
+                        ovirtConnection.Owner = this;
+                        ovirtConnection.ShowDialog();
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("citrixReceiver"))
                     {
-                        frmAddCitrixConnection strCitrixReceiver = new frmAddCitrixConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        strCitrixReceiver.Tag = tc;
-                        strCitrixReceiver.Owner = this;
-                        strCitrixReceiver.ShowDialog();
+                        frmAddCitrixConnection citrixConnection = new frmAddCitrixConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        citrixConnection.Tag = tc;
+                        citrixConnection.Owner = this;
+                        citrixConnection.ShowDialog();
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("spice"))
                     {
-                        frmAddSpiceConnection strSpice = new frmAddSpiceConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        strSpice.Tag = tc;
-                        strSpice.Owner = this;
-                        strSpice.ShowDialog();
+                        frmAddSpiceConnection spiceConnection = new frmAddSpiceConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        spiceConnection.Tag = tc;
+                        spiceConnection.Owner = this;
+                        spiceConnection.ShowDialog();
                     }
                     else if (frmDAdgvConnectInfo.Rows[e.RowIndex].Cells[2].Value.Equals("rds"))
                     {
-                        frmAddRDSConnection strRds = new frmAddRDSConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
-                        strRds.Tag = tc;
-                        strRds.Owner = this;
-                        strRds.ShowDialog();
+                        frmAddRDSConnection rdsConnection = new frmAddRDSConnection((ConnectionEntity)(frmDAdgvConnectInfo.Rows[e.RowIndex].Tag));
+                        rdsConnection.Tag = tc;
+                        rdsConnection.Owner = this;
+                        rdsConnection.ShowDialog();
                     }
                     else
                     {
@@ -1881,7 +1880,7 @@ namespace DorveVio
             }
         }
 
-        private void frmDAcbIssuedCitrixCer_CheckedChanged(object sender, EventArgs e)
+        private void frmDACbCitrixKey_CheckedChanged(object sender, EventArgs e)
         {
         //思杰
             if (this.frmDACbCitrixKey.Checked && string.IsNullOrWhiteSpace(this.frmDAtbIssuedCitrixCer.Text))
@@ -1905,7 +1904,7 @@ namespace DorveVio
             }
         }
 
-        private void frmDAcbIsuuedTeachingSoftwareCer_CheckedChanged(object sender, EventArgs e)
+        private void frmDACbiTALCCer_CheckedChanged(object sender, EventArgs e)
         {
         //iTALC
             if (this.frmDACbiTALCCer.Checked && string.IsNullOrWhiteSpace(this.frmDAtbIsuuedTeachingSoftwareCer.Text))
@@ -2009,7 +2008,7 @@ namespace DorveVio
         /// <summary>
         /// 应用WiFi配置
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btWiFi_Click(object sender, EventArgs e)
         {
             if (ConfigWiFi())
             {
@@ -2028,9 +2027,9 @@ namespace DorveVio
         {
             ThinClient tc = (ThinClient)Tag;
             // The index follows cbDualMonitor's order: 0 is clone, 1 is extend.
-            string[] strLanguage = { "clone", "extend" };
+            string[] dualMonitorModes = { "clone", "extend" };
 
-            if (tcMgr.ManagerSetDualMonitor((ThinClient)Tag, strLanguage[cbDualMonitor.SelectedIndex]))
+            if (tcMgr.ManagerSetDualMonitor(tc, dualMonitorModes[cbDualMonitor.SelectedIndex]))
             {
                 MessageBox.Show(tc.Addr + res.GetString("frmDATextDualMonitor"),
                     res.GetString("frmDATextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2047,7 +2046,7 @@ namespace DorveVio
             {
                 // int.Parse throws on empty or non-numeric minutes. The catch shows the exception
                 // message instead.
-                if (tcMgr.ManagerSetMonitorPowerSave((ThinClient)Tag, cbMonitorPowerSave.Checked, int.Parse(tbMonitorPowerSave.Text)))
+                if (tcMgr.ManagerSetMonitorPowerSave(tc, cbMonitorPowerSave.Checked, int.Parse(tbMonitorPowerSave.Text)))
                 {
                     MessageBox.Show(tc.Addr + res.GetString("frmDATextPowerSave"),
                         res.GetString("frmDATextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2067,7 +2066,7 @@ namespace DorveVio
             ThinClient tc = (ThinClient)Tag;
             try
             {
-                if (tcMgr.ManagerSetUserConnectionWindow((ThinClient)Tag, cbUseConnectWin.Checked))
+                if (tcMgr.ManagerSetUserConnectionWindow(tc, cbUseConnectWin.Checked))
                 {
                     MessageBox.Show(tc.Addr + res.GetString("frmDATextUserConnectWindow"),
                         res.GetString("frmDATextNotice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
