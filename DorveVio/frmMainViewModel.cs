@@ -77,12 +77,12 @@ namespace DorveVio
         private static int _TcSelCount;
         public static TCManagerApi TCManagerApi { get => _GtcMgr; set => _GtcMgr = value; }
 
-        private string FrmMainFunctionText1 = string.Empty;
+        private string FrmMainFunctionTextScanRange = string.Empty;
         private string FrmMainFunctionTextHalt = string.Empty;
         private string FrmMainFunctionTextReboot = string.Empty;
         private string FrmMainFunctionTextAttribute = string.Empty;
         private string FrmMainFunctionTextTCCount = string.Empty;
-        private string FrmMainFunctionTextError = string.Empty;
+        private string FrmMainFunctionTextNotice = string.Empty;
 
         private static TCManagerApi _GtcMgr;
 
@@ -105,12 +105,12 @@ namespace DorveVio
         {
             if (System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() == "zh-CN")
             {
-                FrmMainFunctionText1 = "请在IP设置里设置扫描范围！";
+                FrmMainFunctionTextScanRange = "请在IP设置里设置扫描范围！";
                 FrmMainFunctionTextHalt = "关机";
                 FrmMainFunctionTextReboot = "重启";
                 FrmMainFunctionTextAttribute = "属性";
                 FrmMainFunctionTextTCCount = "找到终端个数:";
-                FrmMainFunctionTextError = "提示";
+                FrmMainFunctionTextNotice = "提示";
                 TextWaitRunning = "等待执行";
                 TextUpgradeRunning = "正在执行";
                 TextSuccess = "成功";
@@ -124,12 +124,12 @@ namespace DorveVio
             }
             else
             {
-                FrmMainFunctionText1 = "Please set the scanned IP range!";
+                FrmMainFunctionTextScanRange = "Please set the scanned IP range!";
                 FrmMainFunctionTextHalt = "Power Off";
                 FrmMainFunctionTextReboot = "Restart";
                 FrmMainFunctionTextAttribute = "Properties";
                 FrmMainFunctionTextTCCount = "The number of discovered TC:";
-                FrmMainFunctionTextError = "Notification";
+                FrmMainFunctionTextNotice = "Notification";
                 TextWaitRunning = "Waiting";
                 TextUpgradeRunning = "Running";
                 TextSuccess = "Success";
@@ -199,39 +199,37 @@ namespace DorveVio
                 string defaultip = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "\\app.data");//读取ip段文件
                 if (defaultip != null && defaultip != string.Empty && defaultip != "")
                 {
-                    int ipcount1 = 0;
-                    string[] ipall1 = defaultip.Split('/');
+                    int hostCount = 0;
+                    string[] range = defaultip.Split('/');
                     isTxt = true;
 
-                    UInt32 ipList1 = BitConverter.ToUInt32(IPAddress.Parse(ipall1[0]).GetAddressBytes().Reverse().ToArray(), 0);
-                    UInt32 ipList2 = BitConverter.ToUInt32(IPAddress.Parse(ipall1[1]).GetAddressBytes().Reverse().ToArray(), 0);
+                    UInt32 first = BitConverter.ToUInt32(IPAddress.Parse(range[0]).GetAddressBytes().Reverse().ToArray(), 0);
+                    UInt32 last = BitConverter.ToUInt32(IPAddress.Parse(range[1]).GetAddressBytes().Reverse().ToArray(), 0);
 
                     // First pass only counts the addresses to size the array; the local machine's
                     // own address is skipped so the tool never scans itself. A range from .10 to
                     // .20 with the local address inside gives 10 entries.
-                    for (UInt32 ip = ipList1; ip <= ipList2; ip++)
+                    for (UInt32 ip = first; ip <= last; ip++)
                     {
-                        IPAddress ipThis = IPAddress.Parse((new IPAddress(BitConverter.GetBytes(ip).Reverse().ToArray())).ToString());
-                        if (!IPAddress.Parse(ipThis.ToString()).ToString().Equals(localIP))
+                        IPAddress ipThis = new IPAddress(BitConverter.GetBytes(ip).Reverse().ToArray());
+                        if (!ipThis.ToString().Equals(localIP))
                         {
-                            ipcount1++;
+                            hostCount++;
                         }
                
                     }
 
-                    if (ipcount1 > 0)
+                    if (hostCount > 0)
                     {
-                        strRet = new string[ipcount1];
+                        strRet = new string[hostCount];
                         int i = 0;
                         // Second pass repeats the same walk and fills the array, so its skip rule
                         // has to stay identical to the counting pass or the index will run past
                         // the end.
-                        UInt32 ipList3 = BitConverter.ToUInt32(IPAddress.Parse(ipall1[0]).GetAddressBytes().Reverse().ToArray(), 0);
-                        UInt32 ipList13 = BitConverter.ToUInt32(IPAddress.Parse(ipall1[1]).GetAddressBytes().Reverse().ToArray(), 0);
 
-                        for (UInt32 ip = ipList3; ip <= ipList13; ip++)
+                        for (UInt32 ip = first; ip <= last; ip++)
                         {
-                            IPAddress ipThis = IPAddress.Parse((new IPAddress(BitConverter.GetBytes(ip).Reverse().ToArray())).ToString());
+                            IPAddress ipThis = new IPAddress(BitConverter.GetBytes(ip).Reverse().ToArray());
                             if (!ipThis.ToString().Equals(localIP))
                             {
                                 strRet[i++] = ipThis.ToString();
@@ -273,12 +271,12 @@ namespace DorveVio
                         string defaultip = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "\\app.data");//读取ip段文件
                         if (defaultip == null || defaultip == string.Empty || defaultip == "")
                         {
-                            MessageBox.Show(FrmMainFunctionText1, FrmMainFunctionTextError);
+                            MessageBox.Show(FrmMainFunctionTextScanRange, FrmMainFunctionTextNotice);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(FrmMainFunctionText1, FrmMainFunctionTextError);
+                        MessageBox.Show(FrmMainFunctionTextScanRange, FrmMainFunctionTextNotice);
                     }
                 }
             }
@@ -305,7 +303,7 @@ namespace DorveVio
                 if(tc.Addr != null)
                     DisplayTCData(dgv, tc, flag, frmMain);
             }
-            MessageBox.Show(TextFindThinclientDone, FrmMainFunctionTextError, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(TextFindThinclientDone, FrmMainFunctionTextNotice, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -596,7 +594,6 @@ namespace DorveVio
                                 // at the end, so row order shifts.
                                 if (row.Cells[2].Value.ToString().Equals(tc.Addr))
                                 {
-                                    string TempStr = tc.IP;
                                     TCManagerApi.ManagerGetNetworkConfig(tc);
                                     if (!tc.IP.Equals(row.Cells[3].Value.ToString()))
                                     {
@@ -651,7 +648,6 @@ namespace DorveVio
                                 {
                                     if (row.Cells[3].Value.ToString().Equals(tc.Addr))
                                     {
-                                        string TempStr = tc.IP;
                                         TCManagerApi.ManagerGetNetworkConfig(tc);
                                         if (!tc.IP.Equals(row.Cells[4].Value.ToString()))
                                         {
