@@ -140,10 +140,9 @@ namespace DorveVio
          if (item != null)
          {
              resources.ApplyResources(item, item.Name);
-             ToolStripMenuItem parentItem = item;
-             if (parentItem.DropDownItems.Count > 0)
+             if (item.DropDownItems.Count > 0)
              {
-                 foreach (var x in parentItem.DropDownItems)
+                 foreach (var x in item.DropDownItems)
                  {
                      if (x is ToolStripMenuItem)
                          Loading((ToolStripMenuItem)x, resources);

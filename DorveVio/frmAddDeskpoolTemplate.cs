@@ -209,14 +209,14 @@ namespace DorveVio
                 string frmAddConnectionText2 = res.GetString("frmAddConnectionText2");
                 string frmAddConnectionText3 = res.GetString("frmAddConnectionText3");
                 //异步方式
-                Thread frmDeviceAttributeMethodTread = new Thread(delegate()
+                Thread updateThread = new Thread(delegate()
                 {
                     attribute.DisplayStatus(frmAddConnectionText2);
                     tc.UpdateConnections2(Factory.ConnectionEntityList);
                     attribute.Load2Listview();
                     attribute.DisplayStatus(frmAddConnectionText3);
                 });
-                frmDeviceAttributeMethodTread.Start();
+                updateThread.Start();
             }
             catch (Exception ex)
             {
@@ -275,9 +275,9 @@ namespace DorveVio
                 ThinClient tc = (ThinClient)this.Tag;
                 bool taken = Factory.ConnectionEntityList.Exists(c => tbConnectName.Text.Trim().Equals(c.Name));
 
-                foreach (ConnectionEntity id in Factory.ConnectionEntityList)
+                foreach (ConnectionEntity entry in Factory.ConnectionEntityList)
                 {
-                    if (tbConnectName.Text.Trim().Equals(id.Name))
+                    if (tbConnectName.Text.Trim().Equals(entry.Name))
                     {
                         if (waitFrm.IsHandleCreated == true)
                         {
@@ -293,7 +293,7 @@ namespace DorveVio
                     // Only one connection may auto-connect.
                     if (frmAddDeskpoolCbAutoConnect.Checked && !taken)
                     {
-                        id.AutoConnect = "off";
+                        entry.AutoConnect = "off";
                     }
                 }
                 strDeskpoolConnect = newConnect.GetConnection();

@@ -118,7 +118,7 @@ namespace DorveVio
             resources.ApplyResources(this.frmAddRDPTemplateCbRemembreMe, "frmAddRDPTemplateCbRemembreMe");
             this.frmAddRDPTemplateCbRemembreMe.Name = "frmAddRDPTemplateCbRemembreMe";
             this.frmAddRDPTemplateCbRemembreMe.UseVisualStyleBackColor = true;
-            this.frmAddRDPTemplateCbRemembreMe.CheckedChanged += new System.EventHandler(this.frmAddRDPTemplateCbAccountInfo_CheckedChanged);
+            this.frmAddRDPTemplateCbRemembreMe.CheckedChanged += new System.EventHandler(this.frmAddRDPTemplateCbRemembreMe_CheckedChanged);
             // 
             // FrmAddRDPTemplateTbDomainName
             // 

@@ -11,7 +11,7 @@ namespace DorveVio
     {
         /// <summary>
         /// This is set only by the editing constructor. It decides whether OK calls EditConnection
-        /// or UserOption.
+        /// or AddNewConnection.
         /// </summary>
         public bool flag_edit = false;
 
@@ -138,7 +138,7 @@ namespace DorveVio
 				else{
                     rdp.ResetConnectInfo();
 
-                    if (!UserOption())
+                    if (!AddNewConnection())
                         return;
                 }
 
@@ -165,7 +165,7 @@ namespace DorveVio
         /// Unchecking discards any typed credentials, so checking the box again starts from empty
         /// fields.
         /// </summary>
-        private void frmAddRDPTemplateCbAccountInfo_CheckedChanged(object sender, EventArgs e)
+        private void frmAddRDPTemplateCbRemembreMe_CheckedChanged(object sender, EventArgs e)
         {
             if (frmAddRDPTemplateCbRemembreMe.Checked)
             {
@@ -209,7 +209,7 @@ namespace DorveVio
         /// Builds a new connection from the controls and rejects a name already in
         /// Factory.ConnectionEntityList. Returns false to keep the dialog open, also on an error.
         /// </summary>
-        public bool UserOption()
+        public bool AddNewConnection()
         {
 
             var conn = new CyvoVel.ConnectionEntity();
@@ -332,11 +332,11 @@ namespace DorveVio
                 var tc = (CyvoVel.ThinClient)this.Tag;
                 bool taken = Factory.ConnectionEntityList.Exists(c => FrmAddRDPTemplateTbConnectName.Text.Trim().Equals(c.Name));
 
-                foreach (CyvoVel.ConnectionEntity cc in Factory.ConnectionEntityList)
+                foreach (CyvoVel.ConnectionEntity entry in Factory.ConnectionEntityList)
                 {
                     // The comparison is case-sensitive and trims only the typed name, so "Lab" and
                     // "lab" count as different names.
-                    if (FrmAddRDPTemplateTbConnectName.Text.Trim().Equals(cc.Name.ToString()))
+                    if (FrmAddRDPTemplateTbConnectName.Text.Trim().Equals(entry.Name))
                     {
                         
                         // The wait form is closed before the warning is shown, so the message box
@@ -352,7 +352,7 @@ namespace DorveVio
                     // EditConnectionInit reads any value without "true" or "on" as unchecked.
                     if (frmAddRDPTemplateCbAutoConnect.Checked && !taken)
                     {
-                        cc.AutoConnect = "off";
+                        entry.AutoConnect = "off";
                     }
                 }
 

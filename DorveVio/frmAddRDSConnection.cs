@@ -224,14 +224,14 @@ namespace DorveVio
                 string frmAddConnectionText2 = res.GetString("frmAddConnectionText2");
                 string frmAddConnectionText3 = res.GetString("frmAddConnectionText3");
                 //异步方式
-                Thread frmDeviceAttributeMethodTread = new Thread(delegate()
+                Thread updateThread = new Thread(delegate()
                 {
                     attribute.DisplayStatus(frmAddConnectionText2);
                     tc.UpdateConnections2(Factory.ConnectionEntityList);
                     attribute.Load2Listview();
                     attribute.DisplayStatus(frmAddConnectionText3);
                 });
-                frmDeviceAttributeMethodTread.Start();
+                updateThread.Start();
             }
             catch (Exception ex)
             {
@@ -293,9 +293,9 @@ namespace DorveVio
 
                 // Every existing name counts as a duplicate here, because the new connection has
                 // no entry in the list yet.
-                foreach (ConnectionEntity id in Factory.ConnectionEntityList)
+                foreach (ConnectionEntity entry in Factory.ConnectionEntityList)
                 {
-                    if (tbConnectName.Text.Trim().Equals(id.Name))
+                    if (tbConnectName.Text.Trim().Equals(entry.Name))
                     {
                         // Closes the wait form before showing the warning so the two do not
                         // overlap. The finally block repeats the check and closes it again.
@@ -314,7 +314,7 @@ namespace DorveVio
                     // as in EditConnection, only when no entry holds the name.
                     if (frmAddRDSCbAutoConnect.Checked && !taken)
                     {
-                        id.AutoConnect = "off";
+                        entry.AutoConnect = "off";
                     }
                 }
                 // The caller reads the new connection from strRdsConnectInfo after

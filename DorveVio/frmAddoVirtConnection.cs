@@ -157,33 +157,33 @@ namespace DorveVio
             try
             {
 
-                CyvoVel.ConnectionEntity vEn = new CyvoVel.ConnectionEntity();
-                vEn.ResetConnectInfo();
-                vEn.ID = "130";
-                vEn.Type = "ovirt";
-                vEn.Name = tbConnectName.Text.Trim();
-                vEn.ServerAddress = tbSite.Text.Trim();
+                CyvoVel.ConnectionEntity newConnect = new CyvoVel.ConnectionEntity();
+                newConnect.ResetConnectInfo();
+                newConnect.ID = "130";
+                newConnect.Type = "ovirt";
+                newConnect.Name = tbConnectName.Text.Trim();
+                newConnect.ServerAddress = tbSite.Text.Trim();
                 if (frmAddoVirtConnectionCbAutoConnect.Checked)
                 {
-                    vEn.AutoConnect = "true";
+                    newConnect.AutoConnect = "true";
                 }
                 else
                 {
-                    vEn.AutoConnect = "off";
+                    newConnect.AutoConnect = "off";
                 }
                 if (frmAddoVirtConnectionCbRememberMe.Checked)
                 {
-                    vEn.RememberMe = "on";
-                    vEn.UserName = tbUserName.Text.Trim();
-                    vEn.Password = tbPassword.Text.Trim();
-                    vEn.Domain = tbDomain.Text.Trim();
+                    newConnect.RememberMe = "on";
+                    newConnect.UserName = tbUserName.Text.Trim();
+                    newConnect.Password = tbPassword.Text.Trim();
+                    newConnect.Domain = tbDomain.Text.Trim();
                 }
                 else
                 {
-                    vEn.RememberMe = "off";
-                    vEn.UserName = string.Empty;
-                    vEn.Password = string.Empty;
-                    vEn.Domain = string.Empty;
+                    newConnect.RememberMe = "off";
+                    newConnect.UserName = string.Empty;
+                    newConnect.Password = string.Empty;
+                    newConnect.Domain = string.Empty;
                 }
 
                     // The wait form runs its own message loop on a separate thread. The spin below
@@ -224,7 +224,7 @@ namespace DorveVio
                 }
                 // This method only serializes the new entry. It neither adds it to
                 // Factory.ConnectionEntityList nor sends it to the device.
-                stroVirtConnectInfo = vEn.GetConnection();
+                stroVirtConnectInfo = newConnect.GetConnection();
             }
             catch (Exception ex)
             {
@@ -250,7 +250,7 @@ namespace DorveVio
                 tbConnectName.Text = oVirt.Name;
                 // Stored addresses use "^" in place of "%" for escapes. For example, "a^20b"
                 // becomes "a%20b", which unescapes to "a b".
-                tbSite.Text = Uri.UnescapeDataString(oVirt.ServerAddress.ToString().Replace("^", "%").ToString());
+                tbSite.Text = Uri.UnescapeDataString(oVirt.ServerAddress.Replace("^", "%"));
                 // Contains matches both tokens. This add and edit code writes "true" for
                 // auto-connect, but "on" is also accepted.
                 if (oVirt.AutoConnect.Contains("true") || oVirt.AutoConnect.Contains("on"))
@@ -308,7 +308,7 @@ namespace DorveVio
                         connArr[index].Name = tbConnectName.Text.Trim();
                         // The box shows the address decoded, so it is escaped again and every "%"
                         // stored as "^". For example, "a b" is stored as "a^20b".
-                        connArr[index].ServerAddress = Uri.EscapeUriString(tbSite.Text.Trim().ToString()).Replace("%", "^").ToString();
+                        connArr[index].ServerAddress = Uri.EscapeUriString(tbSite.Text.Trim()).Replace("%", "^");
                         if (frmAddoVirtConnectionCbAutoConnect.Checked)
                         {
                             connArr[index].AutoConnect = "true";
