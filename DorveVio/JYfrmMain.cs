@@ -366,7 +366,7 @@ namespace DorveVio
         private void SetTaskValues()
         {
             viewModel.strFrmMainCbResolutionListSelItem = frmMainCbResolutionList.Text;
-            viewModel.strFrmMainCbLanguageListSelItem = frmMainCbLanguageList.SelectedIndex;
+            viewModel.FrmMainCbLanguageListSelIndex = frmMainCbLanguageList.SelectedIndex;
             viewModel.strFrmMainTbPassword = frmMainTbPassword.Text;
             viewModel.strFrmMainCbUsbOperateSelItem = frmMainCbUsbOperate.SelectedIndex == 0 ? "Enable" : "Disable";
             viewModel.cbVAudioSelectItem = cbVAudio.SelectedIndex;

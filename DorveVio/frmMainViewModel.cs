@@ -26,7 +26,7 @@ namespace DorveVio
         /// lan key settings
         /// </summary>
         public string strFrmMainCbResolutionListSelItem { get; set; }
-        public int strFrmMainCbLanguageListSelItem { get; set; }
+        public int FrmMainCbLanguageListSelIndex { get; set; }
         public string strFrmMainTbPassword { get; set; }
         public string strFrmMainCbUsbOperateSelItem { get; set; }
         /// <summary>
@@ -811,8 +811,8 @@ namespace DorveVio
 
             int num = int.Parse(suffix);
             int length = suffix.Length;
-            int END = num + idx;
-            return prefix + END.ToString("D" + length);
+            int number = num + idx;
+            return prefix + number.ToString("D" + length);
         }
 
         /// <summary>
@@ -822,8 +822,8 @@ namespace DorveVio
         {
             int num = int.Parse(suffix);
             int length = suffix.Length;
-            int END = num + idx;
-            return prefix + END.ToString("D" + length);
+            int number = num + idx;
+            return prefix + number.ToString("D" + length);
         }
 
         /// <summary>
@@ -842,7 +842,7 @@ namespace DorveVio
                 if (tasks.Contains(frmMain.frmMainTaskMgrChkResolution))
                     result &= TCManagerApi.ManagerDisplay(tc, strFrmMainCbResolutionListSelItem);
                 if (tasks.Contains(frmMain.frmMainTaskMgrChkLanguage))
-                    result &= TCManagerApi.ManagerLanguage(tc, strLanguage[strFrmMainCbLanguageListSelItem]);
+                    result &= TCManagerApi.ManagerLanguage(tc, strLanguage[FrmMainCbLanguageListSelIndex]);
                 if (tasks.Contains(frmMain.frmMainTaskMgrChkPassword))
                     result &= TCManagerApi.ManagerPassword(tc, strFrmMainTbPassword);
                 if (tasks.Contains(frmMain.frmMainTaskMgrChkUsbOperate))
